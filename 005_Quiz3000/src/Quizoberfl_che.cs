@@ -76,6 +76,7 @@ namespace Quiz_3000
             if (SF.Mehrspieler == 2)
             {
                 this.Close();
+                return;
             }
 
             SpielerModus SM = new SpielerModus(SF.Mehrspieler);
