@@ -163,11 +163,11 @@ namespace Memory
             if (result == System.Windows.Forms.DialogResult.Yes)
             {
                 Process.Start(Application.StartupPath + "\\Anleitung_zum_Erstellen_von_Spielkarten.pdf");
-                OpenExplorer(Application.StartupPath + "\\Bilder\\");
+                OpenExplorer(Path.Combine(Application.StartupPath, "Bilder"));
             }
             else
             {
-                OpenExplorer(Application.StartupPath + "\\Bilder\\");
+                OpenExplorer(Path.Combine(Application.StartupPath, "Bilder"));
             }
         }
 
