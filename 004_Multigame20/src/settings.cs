@@ -173,6 +173,24 @@ namespace Multigame_2._0
             }
         }
 
+        /// <summary>
+        /// The reverse of readWordbank: stores the non-empty lines of the text box as the word
+        /// list and saves it.
+        /// </summary>
+        private void writeWordbank()
+        {
+            Settings.Default.hangmanWords = new System.Collections.Specialized.StringCollection();
+            foreach (string zeile in tb_wordList.Lines)
+            {
+                if (zeile.Trim() != "")
+                {
+                    Settings.Default.hangmanWords.Add(zeile.Trim());
+                }
+            }
+            Settings.Default.Save();
+            Settings.Default.Reload();
+        }
+
 
         private void bt_enter(object sender, EventArgs e)
         {
