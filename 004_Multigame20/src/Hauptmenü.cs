@@ -18,7 +18,11 @@ namespace Multigame_2._0
         public void cddbutton_Click(object sender, EventArgs e)
         {
             UserControl screen = null;
-            if (sender == btn_balon)
+            if (sender == bt_hangman)
+            {
+                screen = new Hangman(this);
+            }
+            else if (sender == btn_balon)
             {
                 screen = new Ballon(this);
             }

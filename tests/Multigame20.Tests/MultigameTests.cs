@@ -183,12 +183,50 @@ namespace Multigame20.Tests
         }
 
         [Fact]
-        public void Spiel_starten_in_den_Einstellungen_oeffnet_das_Spiel()
+        public void Hangman_aus_den_Einstellungen_mit_Wortliste_gewonnen_und_verloren()
         {
             var s = Oeffne<settings>(main.btn_settings);
-            Rufe(s, "bt_Click", Feld<Button>(s, "bt_start_balon"), EventArgs.Empty);
+            Feld<TextBox>(s, "tb_wordList").Text = "OTTO" + Environment.NewLine;
+            Feld<ComboBox>(s, "cb_hangmanDifficulty").SelectedIndex = 2;
+            Rufe(s, "bt_Click", Feld<Button>(s, "bt_start_hangman"), EventArgs.Empty);
             Assert.Empty(main.Controls.OfType<settings>());
-            Assert.Single(main.Controls.OfType<Ballon>());
+            var h = main.Controls.OfType<Hangman>().Single();
+            Assert.Equal("_ _ _ _", Feld<Label>(h, "lbl_wort").Text);
+
+            using (var d = new Dialoge())
+            {
+                var meldungen = new System.Collections.Generic.List<string>();
+                d.Dann<cddMessagebox>(f => { meldungen.Add(Feld<Label>(f, "lbl_text").Text); f.DialogResult = DialogResult.OK; });
+                Rate(h, "o");
+                Assert.Equal("O _ _ O", Feld<Label>(h, "lbl_wort").Text);
+                Rate(h, "x");
+                Assert.Equal("X", Feld<Label>(h, "lbl_falsch").Text);
+                Assert.Equal("4", Feld<Label>(h, "lbl_versuche").Text);
+                Rate(h, "T");
+                Assert.Equal("Super! \n Du hast das Wort \nOTTO\n erraten!", meldungen.Single());
+
+                // The level Schwer gives five tries; the fifth wrong letter loses the round.
+                d.Dann<cddMessagebox>(f => { meldungen.Add(Feld<Label>(f, "lbl_text").Text); f.DialogResult = DialogResult.OK; });
+                Assert.Equal("5", Feld<Label>(h, "lbl_versuche").Text);
+                foreach (string b in new[] { "A", "B", "C", "D" })
+                {
+                    Rate(h, b);
+                }
+                Rate(h, "A");
+                Assert.Equal("1", Feld<Label>(h, "lbl_versuche").Text);
+                Rate(h, "E");
+                Assert.Equal("Leider verloren. \n Das Wort war \nOTTO", meldungen.Last());
+                Assert.Equal("5", Feld<Label>(h, "lbl_versuche").Text);
+                Assert.Equal("", Feld<Label>(h, "lbl_falsch").Text);
+            }
+            Klick(h, "back_Click");
+            Assert.Empty(main.Controls.OfType<Hangman>());
+        }
+
+        static void Rate(Hangman h, string buchstabe)
+        {
+            Feld<TextBox>(h, "txtBuchstabe").Text = buchstabe;
+            Klick(h, "bt_raten_Click");
         }
     }
 }
