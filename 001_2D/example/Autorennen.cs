@@ -128,6 +128,20 @@ public class Autorennen
 		Host.Frames(2);
 	}
 
+	/// <summary>
+	/// True when the fork ahead shows the task's result on the left. Where both answers show the
+	/// same number, the main road decides, as it does for the car.
+	/// </summary>
+	public bool Links()
+	{
+		string[] g = Gabelung();
+		if (g[1] == g[2])
+		{
+			return AutoTriggerAufgabeWahl.alteRichtigeAntwort;
+		}
+		return Ergebnis(g[0]) == int.Parse(g[1]);
+	}
+
 	public static int Ergebnis(string aufgabe)
 	{
 		char zeichen = aufgabe.First(c => "+-*:".Contains(c));
@@ -154,7 +168,7 @@ public class Autorennen
 		for (int i = 0; i < rennen.Controller.maxRechnungen; i++)
 		{
 			string[] g = rennen.Gabelung();
-			bool links = Ergebnis(g[0]) == int.Parse(g[1]);
+			bool links = rennen.Links();
 			Console.WriteLine("Aufgabe: " + g[0] + "   links: " + g[1] + "   rechts: " + g[2] + "   -> " + (links ? "links" : "rechts"));
 			rennen.Fahre(links);
 			Console.WriteLine(rennen.PunkteText.text);

@@ -20,13 +20,12 @@ namespace Spiel2D.Tests
             return rennen;
         }
 
-        /// <summary>True when the left answer is right; exactly one of the two must be.</summary>
+        /// <summary>The side with the task's result; one of the two answers must show it.</summary>
         static bool Links(Autorennen rennen)
         {
             string[] g = rennen.Gabelung();
-            int ergebnis = Autorennen.Ergebnis(g[0]);
-            Assert.True(ergebnis == int.Parse(g[1]) ^ ergebnis == int.Parse(g[2]), string.Join(" ", g));
-            return ergebnis == int.Parse(g[1]);
+            Assert.Contains(Autorennen.Ergebnis(g[0]).ToString(), new[] { g[1], g[2] });
+            return rennen.Links();
         }
 
         [Theory]
