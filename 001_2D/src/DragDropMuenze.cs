@@ -91,6 +91,7 @@ public class DragDropMuenze : MonoBehaviour
                 if (verkaeuferAddiert == true)
 				{
 					MuenzenGameManager.geldBezahlt -= wert;
+					MuenzenGameManagerMG.geldBezahlt -= wert;
 					verkaeuferAddiert = false;
 				}
 				break;
@@ -102,6 +103,7 @@ public class DragDropMuenze : MonoBehaviour
                 if (verkaeuferAddiert == false)
 				{
 					MuenzenGameManager.geldBezahlt += wert;
+					MuenzenGameManagerMG.geldBezahlt += wert;
 					verkaeuferAddiert = true;
 				}
 				break;

@@ -22,6 +22,7 @@ public class FischBA : MonoBehaviour {
 	void Start () {
 
         gcba = GameObject.Find("GameManager").GetComponent<GameControllerBA>();
+        gcbamg = GameObject.Find("GameManager").GetComponent<GameControllerBAMG>();
         trans = GetComponent<Transform>();
         startPos = trans.position;
         goTo = (Vector2)(Random.insideUnitSphere * maxRadius);
@@ -79,7 +80,7 @@ public class FischBA : MonoBehaviour {
         }
 
         // Every fish tests the same click. Only the fish that is the first hit reacts.
-        if (Input.GetMouseButtonDown(0) && !gcba.tutorialTextEnabled)
+        if (Input.GetMouseButtonDown(0) && !(gcba != null ? gcba.tutorialTextEnabled : gcbamg.tutorialTextEnabled))
         {
             CastRayToWorld();
             RaycastHit2D[] hit = Physics2D.RaycastAll(point, point);
@@ -90,13 +91,13 @@ public class FischBA : MonoBehaviour {
                 {
                     if (richtigerFisch)
                     {
-                        gcba.FischGetroffen(index);
+                        if (gcba != null) gcba.FischGetroffen(index); else gcbamg.FischGetroffen(index);
                         // Reports the result, then removes the fish whether it was right or wrong.
                         Destroy(this.gameObject);
                     }
                     else
                     {
-                        gcba.Verloren();
+                        if (gcba != null) gcba.Verloren(); else gcbamg.Verloren();
                         Destroy(this.gameObject);
                     }
                 }

@@ -10,7 +10,7 @@ using UnityEngine.UI;
 /// </summary>
 public class GameManagerVergleichen : MonoBehaviour
 {
-    public string raetselTypName = "Vergleichen";
+    public string raetselTypName = "Vergleich";
     public string goToLevel = "Welt";
 
     public Sprite KircheTuerTop;

@@ -19,7 +19,7 @@ public class GameManagerVergleichenMG : MonoBehaviour {
     private ManInTheMiddle MITMScript;
     public GameObject found, kircheWC, kirche, hausWC, haus, haus02WC, haus02, canvasGewonnen, canvasVerloren, tutorialText;
     public Text txtVersuche;
-    public string raetselTypName = "Vergleichen";
+    public string raetselTypName = "Vergleich";
     public string goToLevel = "Welt";
     private int versuche = 5;
     private Vector2 point;

@@ -60,7 +60,7 @@ namespace UnityEngine
         }
 
         internal static IEnumerable<GameObject> Kinder(Transform t) =>
-            objekte.Concat(vorlagen).Where(o => o.transform.eltern == t && !o.zerstoert).ToList();
+            objekte.Concat(vorlagen).Where(o => ReferenceEquals(o.transform.eltern, t) && !o.zerstoert).ToList();
 
         static IEnumerable<GameObject> Baum(GameObject go) => new[] { go }.Concat(Kinder(go.transform).SelectMany(Baum)).ToList();
 
@@ -88,6 +88,25 @@ namespace UnityEngine
                 TriggerExit(koerper, c);
             }
             beruehrt[eigener] = jetzt;
+        }
+
+        /// <summary>Puts the mouse on a world point, as the main camera shows it.</summary>
+        public static void Maus(Vector3 welt)
+        {
+            Camera c = Camera.main;
+            float hoehe = c.orthographicSize * 2, breite = hoehe * Camera.pixelBreite / Camera.pixelHoehe;
+            Vector3 d = welt - c.transform.position;
+            Input.mousePosition = new Vector3((d.x / breite + 0.5f) * Camera.pixelBreite, (d.y / hoehe + 0.5f) * Camera.pixelHoehe, 0);
+        }
+
+        /// <summary>A click with the left button on a world point: pressed for one frame, then released.</summary>
+        public static void Klick(Vector3 welt)
+        {
+            Maus(welt);
+            Input.SetMouseButton(true);
+            Frame();
+            Input.SetMouseButton(false);
+            Frame();
         }
 
         /// <summary>The components of type T on the scene's active objects.</summary>
