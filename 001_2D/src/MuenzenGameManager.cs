@@ -30,6 +30,7 @@ public class MuenzenGameManager : MonoBehaviour
 	void Start()
 	{
 		versuche = versucheInspectorSet;
+		geldBezahlt = 0;
 
 		// Sets are paired by index. 0–1, 2–3, 4–5 and 6–7 share one budget text and price range.
 		int random = Random.Range(0, geldSet.Length);

@@ -28,6 +28,7 @@ public class MuenzenGameManagerMG : MonoBehaviour {
 	// Use this for initialization
 	void Start () {
 		versuche = versucheInspectorSet;
+		geldBezahlt = 0;
 		int geld = Random.Range (0, geldSet.Length);
 		geldSet [geld].SetActive (true);
 		// geldSet entries come in pairs per starting amount: 0 and 1 for 10,00€, 2 and 3 for
