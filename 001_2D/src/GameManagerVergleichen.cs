@@ -730,7 +730,7 @@ public class GameManagerVergleichen : MonoBehaviour
 
     public void BTNGewonnen()
     {
-        // Saves under raetselTypName + "RaetselGeschafft", which is "VergleichenRaetselGeschafft"
+        // Saves under raetselTypName + "RaetselGeschafft", which is "VergleichRaetselGeschafft"
         // with the default name. A win writes 1, while a loss or a retry writes 0.
         PlayerPrefs.SetInt(raetselTypName + "RaetselGeschafft",1);
         SceneManager.LoadScene(goToLevel);

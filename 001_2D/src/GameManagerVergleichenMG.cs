@@ -702,7 +702,7 @@ public class GameManagerVergleichenMG : MonoBehaviour {
     //set a int value to be used in a other scene and load the next scene
     public void BTNGewonnen()
     {
-        // Stores 1 under a key made from raetselTypName, "VergleichenRaetselGeschafft" by default,
+        // Stores 1 under a key made from raetselTypName, "VergleichRaetselGeschafft" by default,
         // for the goToLevel scene to read.
         PlayerPrefs.SetInt(raetselTypName + "RaetselGeschafft", 1);
         SceneManager.LoadScene(goToLevel);
