@@ -33,7 +33,7 @@ public class BieneMinispielKI : MonoBehaviour
         srend = GetComponent<SpriteRenderer>();
         controller = GameObject.Find("Controller").GetComponent<FliegenQuetschenController>();
         anim = GetComponent<Animator>();
-        tutorialText = GameObject.Find("Tutorial");
+        tutorialText = controller.tutorialText;
     }
 
     void Update()

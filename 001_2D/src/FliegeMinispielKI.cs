@@ -31,10 +31,9 @@ public class FliegeMinispielKI : MonoBehaviour
         srend = GetComponent<SpriteRenderer>();
         controller = GameObject.Find("Controller").GetComponent<FliegenQuetschenController>();
         anim = GetComponent<Animator>();
-        // Borrows the tutorial reference from an object named "BatMinigame(Clone)" carrying
-        // BieneMinispielKI. It must exist when this Start runs, and that bee's Start must already
-        // have filled its tutorialText.
-        tutorialText = GameObject.Find("BatMinigame(Clone)").GetComponent<BieneMinispielKI>().tutorialText;
+        // The tutorial reference comes from the controller, so a fly that spawns while no bee
+        // lives has it too.
+        tutorialText = controller.tutorialText;
     }
 
     void Update()

@@ -210,6 +210,8 @@ namespace UnityEngine
         public static void Nachricht(GameObject ziel, string name, params object[] argumente)
         {
             if (!ziel.activeInHierarchy) return;
+            // New objects get Awake and Start before the engine delivers any input or physics.
+            Starte();
             foreach (MonoBehaviour b in ziel.komponenten.OfType<MonoBehaviour>().Where(b => b.enabled && !b.zerstoert).ToList())
             {
                 Rufe(b, name, argumente);
