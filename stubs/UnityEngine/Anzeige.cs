@@ -44,9 +44,10 @@ namespace UnityEngine
 
     public class ParticleSystem : Component
     {
-        public void Play() { }
-        public void Stop() { }
-        public void Pause() { }
+        public bool isPlaying { get; private set; }
+        public void Play() => isPlaying = true;
+        public void Stop() => isPlaying = false;
+        public void Pause() => isPlaying = false;
         public void Clear() { }
     }
 

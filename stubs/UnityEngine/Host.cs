@@ -130,6 +130,7 @@ namespace UnityEngine
                     fixAkku = Math.Max(0, fixAkku - Time.fixedDeltaTime);
                     Time.deltaTime = Time.fixedDeltaTime;
                     Sende("FixedUpdate");
+                    Verweilen();
                     schritte++;
                 }
             }
@@ -222,6 +223,20 @@ namespace UnityEngine
         public static void TriggerStay(GameObject ziel, Collider2D anderer) => Nachricht(ziel, "OnTriggerStay2D", anderer);
         public static void TriggerExit(GameObject ziel, Collider2D anderer) => Nachricht(ziel, "OnTriggerExit2D", anderer);
         public static void CollisionEnter(GameObject ziel, GameObject anderer) => Nachricht(ziel, "OnCollisionEnter2D", new Collision2D(anderer.transform));
+
+        /// <summary>Each physics step, the bodies moved into triggers get OnTriggerStay2D, as do the triggers.</summary>
+        static void Verweilen()
+        {
+            foreach (var paar in beruehrt.ToList())
+            {
+                Collider2D koerper = paar.Key;
+                foreach (Collider2D c in paar.Value.Where(c => !c.zerstoert && !koerper.zerstoert && c.gameObject.activeInHierarchy).ToList())
+                {
+                    TriggerStay(c.gameObject, koerper);
+                    TriggerStay(koerper.gameObject, c);
+                }
+            }
+        }
 
         internal static Coroutine StarteKoroutine(MonoBehaviour b, IEnumerator routine)
         {

@@ -137,7 +137,7 @@ namespace UnityEngine
         }
     }
 
-    public class Component : Object
+    public partial class Component : Object
     {
         internal GameObject go;
         public GameObject gameObject { get => go; internal set => go = value; }
@@ -159,11 +159,31 @@ namespace UnityEngine
                 {
                     bool serialisiert = f.IsPublic || f.IsDefined(typeof(SerializeField), false);
                     if (!serialisiert || f.IsInitOnly || f.IsNotSerialized) continue;
-                    object wert = f.GetValue(quelle);
-                    if (wert is Object o && karte.TryGetValue(o, out Object neu)) wert = neu;
-                    f.SetValue(this, wert);
+                    f.SetValue(this, Kopie(f.GetValue(quelle), karte));
                 }
             }
+        }
+    }
+
+    partial class Component
+    {
+        /// <summary>Arrays and lists are serialized by value, so the copy gets its own.</summary>
+        static object Kopie(object wert, Dictionary<Object, Object> karte)
+        {
+            if (wert is Object o) return karte.TryGetValue(o, out Object neu) ? neu : o;
+            if (wert is Array a)
+            {
+                var k = (Array)a.Clone();
+                for (int i = 0; i < k.Length; i++) k.SetValue(Kopie(k.GetValue(i), karte), i);
+                return k;
+            }
+            if (wert is IList l && wert.GetType().IsGenericType)
+            {
+                var k = (IList)Activator.CreateInstance(wert.GetType());
+                foreach (object e in l) k.Add(Kopie(e, karte));
+                return k;
+            }
+            return wert;
         }
     }
 
@@ -219,6 +239,8 @@ namespace UnityEngine
             Vector3 p = position;
             Quaternion r = rotation;
             eltern = neu;
+            // The object becomes the last of its new siblings, drawn on top of them.
+            if (Host.objekte.Remove(go)) Host.objekte.Add(go);
             if (worldPositionStays)
             {
                 position = p;
