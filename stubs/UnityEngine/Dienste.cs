@@ -12,11 +12,10 @@ namespace UnityEngine
         public static float time;
         public static float timeScale = 1;
         public static float fixedDeltaTime = 0.02f;
-        public static int frameCount;
 
         internal static void Zuruecksetzen()
         {
-            deltaTime = 0; time = 0; timeScale = 1; frameCount = 0;
+            deltaTime = 0; time = 0; timeScale = 1;
         }
     }
 
@@ -107,15 +106,12 @@ namespace UnityEngine
     {
         static readonly Dictionary<string, object> werte = new Dictionary<string, object>();
         public static int GetInt(string key) => werte.TryGetValue(key, out object w) && w is int i ? i : 0;
-        public static int GetInt(string key, int standard) => werte.TryGetValue(key, out object w) && w is int i ? i : standard;
         public static float GetFloat(string key) => werte.TryGetValue(key, out object w) && w is float f ? f : 0;
         public static string GetString(string key) => werte.TryGetValue(key, out object w) && w is string s ? s : "";
         public static void SetInt(string key, int value) => werte[key] = value;
         public static void SetFloat(string key, float value) => werte[key] = value;
         public static void SetString(string key, string value) => werte[key] = value;
-        public static bool HasKey(string key) => werte.ContainsKey(key);
         public static void DeleteAll() => werte.Clear();
-        public static void Save() { }
     }
 
     public static class Application

@@ -143,7 +143,6 @@ namespace UnityEngine
                 if (Time.time + 1e-6f < k.weiterAb) continue;
                 Weiter(k);
             }
-            Time.frameCount++;
             Input.FrameEnde();
             FrameEnde();
         }

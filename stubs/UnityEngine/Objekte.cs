@@ -91,8 +91,6 @@ namespace UnityEngine
 
         public T GetComponent<T>() => (T)(object)komponenten.FirstOrDefault(k => k is T && !k.zerstoert);
 
-        public Component GetComponent(Type typ) => komponenten.FirstOrDefault(k => typ.IsInstanceOfType(k) && !k.zerstoert);
-
         public T AddComponent<T>() where T : Component => (T)AddComponent(typeof(T));
 
         public Component AddComponent(Type typ)
@@ -145,7 +143,6 @@ namespace UnityEngine
         public string tag { get => go.tag; set => go.tag = value; }
         public override string name { get => go.name; set => go.name = value; }
         public T GetComponent<T>() => go.GetComponent<T>();
-        public Component GetComponent(Type typ) => go.GetComponent(typ);
 
         /// <summary>
         /// Copies what the engine serializes: public fields and those marked SerializeField.
@@ -264,8 +261,6 @@ namespace UnityEngine
             }
         }
 
-        public Quaternion localRotation { get => lokalRotation; set => lokalRotation = value.Normiert(); }
-
         public Quaternion rotation
         {
             get => parent == null ? lokalRotation : parent.rotation * lokalRotation;
@@ -273,7 +268,6 @@ namespace UnityEngine
         }
 
         public Vector3 eulerAngles { get => rotation.eulerAngles; set => rotation = Quaternion.Euler(value); }
-        public Vector3 localEulerAngles { get => lokalRotation.eulerAngles; set => lokalRotation = Quaternion.Euler(value); }
         public Vector3 up => rotation * Vector3.up;
 
         public void Rotate(float x, float y, float z) => lokalRotation = (lokalRotation * Quaternion.Euler(x, y, z)).Normiert();
