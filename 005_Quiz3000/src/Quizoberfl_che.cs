@@ -126,7 +126,7 @@ namespace Quiz_3000
                 this.btnStartEinfach.Enabled = true; this.btnStartMittel.Enabled = true; this.btnStartSchwer.Enabled = true; Zähler = 0;
                 lblAuswertung.Visible = false; lblAuswertung.Text = "";
                 RAntwortenSp1 = 0; RAntwortenSp2 = 0; lblPunktzahl1.Text = ""; lblPunktzahl2.Text = "";
-                lblPunktzahl2.Visible = true;
+                lblPunktzahl2.Visible = true; lblDoppelpunkt.Visible = true;
                 ZJoker = 1;
                 // Answer buttons stay disabled until a start button writes numbers into them.
                 btnAntwort1.Enabled = false;

@@ -14,8 +14,8 @@ namespace Quiz3000.Tests
         static readonly string[] Stufen = { "btnEinfach_Click", "btnMittel_Click", "btnSchwer_Click" };
         static readonly string[] Starts = { "btnStartEinfach_Click", "btnStartMittel_Click", "btnStartSchwer_Click" };
 
-        /// <summary>Opens the quiz as Program does: Load shows StartForm and SpielerModus.</summary>
-        static Quizoberfläche Oeffne(Dialoge d, string modus, int stufe, params string[] namen)
+        /// <summary>Answers the next StartForm and SpielerModus with the mode, names and level.</summary>
+        static void Waehle(Dialoge d, string modus, int stufe, params string[] namen)
         {
             d.Dann<StartForm>(f => Klick(f, modus)).Dann<SpielerModus>(f =>
             {
@@ -23,6 +23,12 @@ namespace Quiz3000.Tests
                 if (namen.Length > 1) Feld<TextBox>(f, "txtSpielername2").Text = namen[1];
                 Klick(f, Stufen[stufe]);
             });
+        }
+
+        /// <summary>Opens the quiz as Program does: Load shows StartForm and SpielerModus.</summary>
+        static Quizoberfläche Oeffne(Dialoge d, string modus, int stufe, params string[] namen)
+        {
+            Waehle(d, modus, stufe, namen);
             var quiz = new Quizoberfläche();
             quiz.Show();
             Assert.True(d.Fertig);
@@ -140,6 +146,25 @@ namespace Quiz3000.Tests
                 Rufe(quiz, "Tastaturauswertung", quiz, new KeyEventArgs(Keys.D0 + Richtige(quiz)));
                 Rufe(quiz, "Tastaturauswertung", quiz, new KeyEventArgs(Keys.NumPad0 + Richtige(quiz)));
                 Assert.Equal("Super, beide Antworten sind richtig!", Feld<Label>(quiz, "lblAuswertung").Text);
+                quiz.Close();
+            }
+        }
+
+        [Fact]
+        public void Zwei_Spieler_nach_einer_Einzelrunde_sehen_den_Doppelpunkt_zwischen_den_Punkten()
+        {
+            using (var d = new Dialoge())
+            {
+                var quiz = Oeffne(d, "btnEinzelspieler_Click", 0, "Anna");
+                Assert.False(Feld<Label>(quiz, "lblDoppelpunkt").Visible);
+                // The eleventh start click ends the round and opens the two dialogs again.
+                Waehle(d, "btnZweiSpieler_Click", 0, "Anna", "Ben");
+                for (int klick = 0; klick < 11; klick++)
+                {
+                    Klick(quiz, "btnStartEinfach_Click");
+                }
+                Assert.True(d.Fertig);
+                Assert.True(Feld<Label>(quiz, "lblDoppelpunkt").Visible);
                 quiz.Close();
             }
         }
