@@ -159,6 +159,8 @@ namespace Multigame_2._0
             // 
             // Hangman
             // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.Controls.Add(this.bt_back);
             this.Controls.Add(this.panel1);
             this.Name = "Hangman";

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
+using System.Collections.Specialized;
 using System.Drawing;
-using System.Linq;
 using System.Windows.Forms;
 using Multigame_2._0.Properties;
 
@@ -15,6 +15,7 @@ namespace Multigame_2._0
         private List<char> geraten = new List<char>();
         private List<char> falsch = new List<char>();
         private int versuche;
+        private int fehlend;
         int Difficulty = Properties.Settings.Default.hanmanDifficulty;
 
         public Hangman(Hauptmenü main)
@@ -45,17 +46,17 @@ namespace Multigame_2._0
         }
 
         /// <summary>
-        /// Takes a random word from the stored list, another than the last one where the list
-        /// has more than one.
+        /// Takes a random word from the stored list; with no stored words, from the preset
+        /// animal list.
         /// </summary>
         private void neueRunde()
         {
-            List<string> woerter = Settings.Default.hangmanWords.Cast<string>().Select(w => w.Trim().ToUpper()).Where(w => w != "").ToList();
-            string alt = wort;
-            do
+            StringCollection woerter = Settings.Default.hangmanWords;
+            if (woerter.Count == 0)
             {
-                wort = woerter[zufall.Next(0, woerter.Count)];
-            } while (woerter.Distinct().Count() > 1 && wort == alt);
+                woerter = Settings.Default.Hangmanlisttiere;
+            }
+            wort = woerter[zufall.Next(0, woerter.Count)].Trim().ToUpper();
             geraten.Clear();
             falsch.Clear();
             versuche = tries(Difficulty);
@@ -65,7 +66,21 @@ namespace Multigame_2._0
         private void anzeigen()
         {
             // Letters not yet found show as "_"; spaces and other signs show as they are.
-            lbl_wort.Text = string.Join(" ", wort.Select(c => !char.IsLetter(c) || geraten.Contains(c) ? c.ToString() : "_"));
+            lbl_wort.Text = "";
+            fehlend = 0;
+            foreach (char c in wort)
+            {
+                if (char.IsLetter(c) && !geraten.Contains(c))
+                {
+                    lbl_wort.Text += "_ ";
+                    fehlend++;
+                }
+                else
+                {
+                    lbl_wort.Text += c + " ";
+                }
+            }
+            lbl_wort.Text = lbl_wort.Text.TrimEnd();
             lbl_falsch.Text = string.Join(" ", falsch);
             lbl_versuche.Text = versuche.ToString();
         }
@@ -78,7 +93,7 @@ namespace Multigame_2._0
             {
                 return;
             }
-            if (wort.Contains(buchstabe))
+            if (wort.IndexOf(buchstabe) >= 0)
             {
                 geraten.Add(buchstabe);
             }
@@ -89,7 +104,7 @@ namespace Multigame_2._0
             }
             anzeigen();
 
-            if (wort.Where(char.IsLetter).All(geraten.Contains))
+            if (fehlend == 0)
             {
                 cddMessagebox gewonnen = new cddMessagebox("Glückwunsch!", "Super! \n Du hast das Wort \n" + wort + "\n erraten!", "nochmal");
                 gewonnen.ShowDialog();

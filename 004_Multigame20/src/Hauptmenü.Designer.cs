@@ -19,7 +19,6 @@ namespace Multigame_2._0
             this.btn_balon = new System.Windows.Forms.Button();
             this.btn_memory = new System.Windows.Forms.Button();
             this.btn_settings = new System.Windows.Forms.Button();
-            this.lbl_titel = new System.Windows.Forms.Label();
             this.SuspendLayout();
             // 
             // bt_hangman
@@ -70,28 +69,16 @@ namespace Multigame_2._0
             this.btn_settings.UseVisualStyleBackColor = false;
             this.btn_settings.Click += new System.EventHandler(this.cddbutton_Click);
             // 
-            // lbl_titel
-            // 
-            this.lbl_titel.BackColor = System.Drawing.Color.Transparent;
-            this.lbl_titel.Font = new System.Drawing.Font("Comic Sans MS", 48F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.lbl_titel.ForeColor = System.Drawing.Color.White;
-            this.lbl_titel.Location = new System.Drawing.Point(0, 60);
-            this.lbl_titel.Name = "lbl_titel";
-            this.lbl_titel.Size = new System.Drawing.Size(1000, 100);
-            this.lbl_titel.TabIndex = 4;
-            this.lbl_titel.Text = "Multigame 2.0";
-            this.lbl_titel.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
-            // 
             // Hauptmenü
             // 
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.BackgroundImage = global::Multigame_2._0.Properties.Resources.settingsbg;
             this.ClientSize = new System.Drawing.Size(1000, 820);
             this.Controls.Add(this.btn_settings);
             this.Controls.Add(this.btn_memory);
             this.Controls.Add(this.btn_balon);
             this.Controls.Add(this.bt_hangman);
-            this.Controls.Add(this.lbl_titel);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
             this.MaximizeBox = false;
             this.Name = "Hauptmenü";
@@ -106,6 +93,5 @@ namespace Multigame_2._0
         public System.Windows.Forms.Button btn_balon;
         public System.Windows.Forms.Button btn_memory;
         public System.Windows.Forms.Button btn_settings;
-        private System.Windows.Forms.Label lbl_titel;
     }
 }

@@ -223,6 +223,18 @@ namespace Multigame20.Tests
             Assert.Empty(main.Controls.OfType<Hangman>());
         }
 
+        [Fact]
+        public void Hangman_ohne_gespeicherte_Woerter_nimmt_die_Tierliste()
+        {
+            var s = Oeffne<settings>(main.btn_settings);
+            Feld<TextBox>(s, "tb_wordList").Text = "";
+            Rufe(s, "bt_Click", Feld<Button>(s, "bt_refresh"), EventArgs.Empty);
+            Rufe(s, "bt_Click", Feld<Button>(s, "bt_start_hangman"), EventArgs.Empty);
+            Assert.Empty(Settings.Default.hangmanWords);
+            var h = main.Controls.OfType<Hangman>().Single();
+            Assert.Contains(Feld<string>(h, "wort"), Settings.Default.Hangmanlisttiere.Cast<string>());
+        }
+
         static void Rate(Hangman h, string buchstabe)
         {
             Feld<TextBox>(h, "txtBuchstabe").Text = buchstabe;
