@@ -47,8 +47,8 @@ public class DragDropMuenze : MonoBehaviour
 
 	void OnMouseDrag() 
 	{
-		// Coins stop moving once the tries are used up or the task is solved.
-		if (MuenzenGameManager.versuche > 0 && MuenzenGameManager.geschafft == false)
+		// Coins stop moving once the tries are used up or the task is solved, in either manager's scene.
+		if (MuenzenGameManager.versuche > 0 && MuenzenGameManager.geschafft == false && MuenzenGameManagerMG.versuche > 0 && MuenzenGameManagerMG.geschafft == false)
 		{
 			Vector3 curScreenPoint = new Vector3(Input.mousePosition.x, Input.mousePosition.y, Input.mousePosition.z);
 			Vector3 curPosition = Camera.main.ScreenToWorldPoint(curScreenPoint) + offset;

@@ -132,6 +132,7 @@ public class GameControllerBAMG : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
+		tutorialTextEnabled = tutorialText.activeInHierarchy;
 		Gewonnen ();
 		// Panels wait until the mouse button is released so the click that ended the round does
 		// not also press a panel button.

@@ -41,7 +41,7 @@ namespace Spiel2D.Tests
         }
 
         [Fact]
-        public void Minispiel_richtige_Fische_fuellen_das_Wort_ein_falscher_verliert()
+        public void Minispiel_richtige_Fische_fuellen_das_Wort()
         {
             var gc = Baue<GameControllerBAMG>("BuchstabenAngelnMG");
             Host.Frames(2);
@@ -60,10 +60,21 @@ namespace Spiel2D.Tests
             Host.Frames(1);
             Assert.Equal(1, PlayerPrefs.GetInt("BuchstabenAngelnRaetselGeschafft"));
             Assert.Equal(new[] { "Hauptmenue" }, Host.Geladen);
+        }
 
-            gc = Baue<GameControllerBAMG>("BuchstabenAngelnMG");
+        [Fact]
+        public void Minispiel_ein_Klick_unter_dem_Tutorial_trifft_keinen_Fisch_danach_verliert_ein_falscher()
+        {
+            var gc = Baue<GameControllerBAMG>("BuchstabenAngelnMG");
+            gc.tutorialText.SetActive(true);
             Host.Frames(2);
-            Angle(Host.Alle<FischBA>().First(f => !f.richtigerFisch));
+            FischBA falsch = Host.Alle<FischBA>().First(f => !f.richtigerFisch);
+            Angle(falsch);
+            Host.Frames(1);
+            Assert.False(gc.gameOver.activeSelf);
+            gc.tutorialText.SetActive(false);
+            Host.Frames(1);
+            Angle(falsch);
             Assert.True(gc.gameOver.activeSelf);
             Assert.False(gc.geschafft.activeSelf);
         }

@@ -92,13 +92,16 @@ namespace Spiel2D.Tests
         }
 
         [Fact]
-        public void Minispiel_genauer_Betrag_gewinnt()
+        public void Minispiel_genauer_Betrag_gewinnt_danach_bleiben_die_Muenzen_liegen()
         {
             var m = Baue<MuenzenGameManagerMG>("MuenzenMG");
             Assert.Single(m.geldSet, s => s.activeSelf);
             Bezahle(Preis(m));
             m.BezahlenBT();
             Assert.True(m.geschafftPanel.activeSelf);
+            DragDropMuenze bezahlt = Host.Alle<DragDropMuenze>().First(c => c.inVerkaeufer);
+            Ziehe(bezahlt, spieler);
+            Assert.True(bezahlt.inVerkaeufer);
             m.Geschafft();
             Host.Frames(1);
             Assert.Equal(1, PlayerPrefs.GetInt("MuenzenRaetselGeschafft"));

@@ -14,7 +14,7 @@ namespace Spiel2D.Tests
             Szenen.Neu(szene);
             GameObject.Find("Main Camera").AddComponent<Animator>();
             PlayerPrefs.SetInt("Talking", 0);
-            new GameObject("Controller").AddComponent<UfoMG>();
+            UfoMG controllerMG = new GameObject("Controller").AddComponent<UfoMG>();
             var ufo = new GameObject("Ufo") { tag = "Player" };
             ufo.AddComponent<Rigidbody2D>();
             ShipGreen ship = ufo.AddComponent<ShipGreen>();
@@ -48,13 +48,19 @@ namespace Spiel2D.Tests
             GameObject flamme = new GameObject("Flamme");
             flamme.AddComponent<SpriteRenderer>();
             flamme.AddComponent<Beschleunigen>().script = ship;
-            meteor = new GameObject("GroßerMeteor") { tag = "Meteor" };
+            meteor = controllerMG.grosserMeteor = Meteor("GroßerMeteor");
+            controllerMG.kleinerMeteor = Meteor("KleinerMeteor");
+            Host.Frames(1);
+            return ship;
+        }
+
+        static GameObject Meteor(string name)
+        {
+            GameObject meteor = new GameObject(name) { tag = "Meteor" };
             meteor.AddComponent<SpriteRenderer>();
             meteor.AddComponent<CircleCollider2D>();
             meteor.AddComponent<MeteorKI>();
-            Host.Prefab(meteor);
-            Host.Frames(1);
-            return ship;
+            return Host.Prefab(meteor);
         }
 
         [Fact]
@@ -110,17 +116,28 @@ namespace Spiel2D.Tests
         }
 
         [Fact]
-        public void Ein_Treffer_kostet_im_Minispiel_ein_Leben()
+        public void Minispiel_schickt_Meteore_von_oben_jeder_Treffer_kostet_ein_Leben_der_dritte_endet_im_Hauptmenue()
         {
-            ShipGreen ship = Ufo("UfoMG", out GameObject meteorVorlage);
-            GameObject meteor = (GameObject)Object.Instantiate(meteorVorlage, new Vector3(0, 0, 0), Quaternion.identity);
+            ShipGreen ship = Ufo("UfoMG", out _);
+            Host.Frames(5 * 50);
+            GameObject[] meteore = Host.Alle<MeteorKI>().Select(m => m.gameObject).ToArray();
+            Assert.Contains(meteore, m => m.name == "GroßerMeteor(Clone)");
+            Assert.Contains(meteore, m => m.name == "KleinerMeteor(Clone)");
+            Assert.All(meteore, m => Assert.True(m.transform.position.y > 5 && System.Math.Abs(m.transform.position.x) <= 5));
+            UfoMG controllerMG = GameObject.Find("Controller").GetComponent<UfoMG>();
+            Host.CollisionEnter(ship.gameObject, meteore[0]);
             Host.Frames(1);
-            Host.CollisionEnter(ship.gameObject, meteor);
-            Host.Frames(1);
-            Assert.Equal(2, GameObject.Find("Controller").GetComponent<UfoMG>().leben);
-            Assert.True(meteor == null);
-            Assert.Single(Host.Alle<Transform>(), t => t.name == "Partikel(Clone)");
+            Assert.Equal(2, controllerMG.leben);
+            Assert.True(meteore[0] == null);
+            Assert.Contains(Host.Alle<Transform>(), t => t.name.StartsWith("Partikel"));
             Assert.False(ship.dead);
+            Host.CollisionEnter(ship.gameObject, meteore[1]);
+            Host.Frames(1);
+            Assert.Empty(Host.Geladen);
+            Host.CollisionEnter(ship.gameObject, meteore[2]);
+            Host.Frames(1);
+            Assert.Equal(0, controllerMG.leben);
+            Assert.Equal(new[] { "Hauptmenue" }, Host.Geladen);
         }
 
         [Fact]
