@@ -205,9 +205,9 @@ public class DialogBlaumannWilly : MonoBehaviour
 			}
 		}
 
-		// The prompt shows while either this talker or DialogController reports the player in
-		// range. Because of the ||, it also shows whenever either talking flag is still false.
-		if ((entered || DialogController.entered) && (!talking || !DialogController.talking))                       // Wenn der Spieler im Trigger steht und nicht redet
+		// The prompt shows while the player is in this talker's range and neither this nor
+		// DialogController's dialog is running.
+		if (entered && !talking && !DialogController.talking)                       // Wenn der Spieler im Trigger steht und nicht redet
 		{
 			GameObject.Find("RedenButton").GetComponent<CanvasGroup>().alpha = 1;                                   // wird der Redenbutton angezeigt
 			GameObject.Find("LeertasteBT").GetComponent<CanvasGroup>().alpha = 0;

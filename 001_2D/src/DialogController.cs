@@ -150,9 +150,9 @@ public class DialogController : MonoBehaviour
         }
         if (Application.loadedLevelName != "UFO" && Application.loadedLevelName != "Outro" && Application.loadedLevelName != "LastScene")
         {
-            // The prompt shows near either this talker or Willy unless both are talking;
-            // dialogWilly must exist in these scenes.
-            if ((entered || dialogWilly.entered) && (!talking || !DialogBlaumannWilly.talking))
+            // The prompt shows near a talker of this kind while neither this nor Willy's dialog
+            // is running; Willy's script handles its own trigger.
+            if (entered && !talking && !DialogBlaumannWilly.talking)
             {
                 if (Application.loadedLevelName != "UFO" && Application.loadedLevelName != "Outro")
                 {
@@ -337,6 +337,9 @@ public class DialogController : MonoBehaviour
                         if (CrossPlatformInputManager.GetButtonDown("Fire1") || CrossPlatformInputManager.GetButtonDown("Jump"))
                         {
                             dialogGUI.alpha = 0f;
+                            helfenPanel.alpha = 0f;
+                            helfenPanel.interactable = false;
+                            helfenPanel.blocksRaycasts = false;
                             PlayerPrefs.SetInt("Talking", 0);
                             dialogText.text = string.Empty;
                             help = 0;

@@ -9,15 +9,14 @@ using System.Collections.Generic;
 public class LightningBolt : MonoBehaviour
 {
 	public float fadeOutRate = 0.05f;
-	public List<Vector2> Punkte = new List<Vector2>();
-	public Color Farbe;
-	public float Dicke;
-	public float Alpha;
+	public List<Vector2> punkte = new List<Vector2>();
+	public Color farbe;
+	public float alpha;
 	private int maxSegmente;
 
 	public bool IsComplete
 	{
-		get { return Alpha <= 0; }
+		get { return alpha <= 0; }
 	}
 
 	public void Initialize(int maxSegments)
@@ -31,19 +30,18 @@ public class LightningBolt : MonoBehaviour
 	/// </summary>
 	public void ActivateBolt(Vector2 start, Vector2 end, Color color, float thickness)
 	{
-		Farbe = color;
-		Dicke = thickness;
-		Alpha = 1f;
-		Punkte.Clear();
+		farbe = color;
+		alpha = 1f;
+		punkte.Clear();
 		Vector2 richtung = end - start;
 		Vector2 quer = new Vector2(-richtung.y, richtung.x) * 0.1f;
-		Punkte.Add(start);
+		punkte.Add(start);
 		for (int i = 1; i < maxSegmente; i++)
 		{
 			float t = (float)i / maxSegmente;
-			Punkte.Add(start + richtung * t + quer * Random.Range(-1f, 1f));
+			punkte.Add(start + richtung * t + quer * Random.Range(-1f, 1f));
 		}
-		Punkte.Add(end);
+		punkte.Add(end);
 	}
 
 	/// <summary>
@@ -51,18 +49,18 @@ public class LightningBolt : MonoBehaviour
 	/// </summary>
 	public Vector2 GetPoint(float t)
 	{
-		float stelle = Mathf.Clamp01(t) * (Punkte.Count - 1);
+		float stelle = Mathf.Clamp01(t) * (punkte.Count - 1);
 		int i = (int)stelle;
-		if (i >= Punkte.Count - 1)
+		if (i >= punkte.Count - 1)
 		{
-			return Punkte[Punkte.Count - 1];
+			return punkte[punkte.Count - 1];
 		}
-		return Vector2.Lerp(Punkte[i], Punkte[i + 1], stelle - i);
+		return Vector2.Lerp(punkte[i], punkte[i + 1], stelle - i);
 	}
 
 	public void UpdateBolt()
 	{
-		Alpha -= fadeOutRate;
+		alpha -= fadeOutRate;
 	}
 
 	/// <summary>
@@ -73,7 +71,7 @@ public class LightningBolt : MonoBehaviour
 		SpriteRenderer renderer = GetComponent<SpriteRenderer>();
 		if (renderer != null)
 		{
-			renderer.color = new Color(Farbe.r, Farbe.g, Farbe.b, Alpha);
+			renderer.color = new Color(farbe.r, farbe.g, farbe.b, alpha);
 		}
 	}
 }

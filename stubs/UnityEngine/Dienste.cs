@@ -73,7 +73,6 @@ namespace UnityEngine
         /// <summary>Both ends inclusive.</summary>
         public static float Range(float min, float max) => min + (float)(zufall.Next(0, 1000001) / 1000000.0) * (max - min);
 
-        public static int RandomRange(int min, int max) => Range(min, max);
         public static float RandomRange(float min, float max) => Range(min, max);
         public static float value => Range(0f, 1f);
 

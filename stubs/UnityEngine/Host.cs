@@ -17,7 +17,7 @@ namespace UnityEngine
         internal static readonly List<GameObject> vorlagen = new List<GameObject>();
         static readonly Dictionary<Collider2D, HashSet<Collider2D>> beruehrt = new Dictionary<Collider2D, HashSet<Collider2D>>();
         static readonly List<Coroutine> koroutinen = new List<Coroutine>();
-        static readonly List<KeyValuePair<Object, float>> zuZerstoeren = new List<KeyValuePair<Object, float>>();
+        static readonly List<Object> zuZerstoeren = new List<Object>();
         static string naechsteSzene;
         static float fixAkku;
 
@@ -219,8 +219,8 @@ namespace UnityEngine
         }
 
         public static void TriggerEnter(GameObject ziel, Collider2D anderer) => Nachricht(ziel, "OnTriggerEnter2D", anderer);
-        public static void TriggerStay(GameObject ziel, Collider2D anderer) => Nachricht(ziel, "OnTriggerStay2D", anderer);
-        public static void TriggerExit(GameObject ziel, Collider2D anderer) => Nachricht(ziel, "OnTriggerExit2D", anderer);
+        internal static void TriggerStay(GameObject ziel, Collider2D anderer) => Nachricht(ziel, "OnTriggerStay2D", anderer);
+        internal static void TriggerExit(GameObject ziel, Collider2D anderer) => Nachricht(ziel, "OnTriggerExit2D", anderer);
         public static void CollisionEnter(GameObject ziel, GameObject anderer) => Nachricht(ziel, "OnCollisionEnter2D", new Collision2D(anderer.transform));
 
         /// <summary>Each physics step, the bodies moved into triggers get OnTriggerStay2D, as do the triggers.</summary>
@@ -261,21 +261,21 @@ namespace UnityEngine
             koroutinen.Add(k);
         }
 
-        internal static void Zerstoere(Object o, float nach)
+        internal static void Zerstoere(Object o)
         {
-            if (!ReferenceEquals(o, null)) zuZerstoeren.Add(new KeyValuePair<Object, float>(o, Time.time + nach));
+            if (!ReferenceEquals(o, null)) zuZerstoeren.Add(o);
         }
 
         internal static void LadeSzene(string name) => naechsteSzene = name;
 
         static void FrameEnde()
         {
-            foreach (var paar in zuZerstoeren.Where(p => p.Value <= Time.time + 1e-6f).ToList())
+            foreach (Object o in zuZerstoeren.ToList())
             {
-                zuZerstoeren.Remove(paar);
-                if (paar.Key is GameObject go) ZerstoereBaum(go);
-                else if (paar.Key is Component c) c.zerstoert = true;
-                else paar.Key.zerstoert = true;
+                zuZerstoeren.Remove(o);
+                if (o is GameObject go) ZerstoereBaum(go);
+                else if (o is Component c) c.zerstoert = true;
+                else o.zerstoert = true;
             }
             if (naechsteSzene != null)
             {

@@ -23,8 +23,7 @@ namespace UnityEngine
         public override int GetHashCode() => base.GetHashCode();
         public override string ToString() => name;
 
-        public static void Destroy(Object o) => Host.Zerstoere(o, 0);
-        public static void Destroy(Object o, float t) => Host.Zerstoere(o, t);
+        public static void Destroy(Object o) => Host.Zerstoere(o);
 
         public static Object Instantiate(Object original, Vector3 position, Quaternion rotation)
         {

@@ -10,8 +10,7 @@ namespace UnityEngine
     public class Collider2D : Behaviour
     {
         public bool isTrigger;
-        public Vector2 offset;
-        internal Vector2 Mitte => (Vector2)transform.position + offset;
+        internal Vector2 Mitte => transform.position;
         internal virtual bool Enthaelt(Vector2 p) => false;
         internal virtual float Abstand(Vector2 p) => float.PositiveInfinity;
     }
@@ -48,7 +47,6 @@ namespace UnityEngine
     {
         public Collision2D(Transform other) { transform = other; }
         public Transform transform { get; }
-        public GameObject gameObject => transform.gameObject;
     }
 
     public class Rigidbody2D : Component

@@ -17,6 +17,9 @@ namespace Spiel2D.Tests
         static void Welt()
         {
             Szenen.Neu("Welt");
+            // The talkers' shared flags are static: a new program starts with them cleared.
+            DialogController.talking = DialogBlaumannWilly.talking = DialogController.entered = false;
+            DialogController.enteredTalkerGO = DialogBlaumannWilly.enteredTalkerGO = null;
             alien = new GameObject("Alien") { tag = "Player" };
             alien.AddComponent<BoxCollider2D>();
             alien.AddComponent<Animator>();
@@ -123,6 +126,29 @@ namespace Spiel2D.Tests
         }
 
         [Fact]
+        public void Nur_der_Sprecher_an_dem_man_steht_beginnt_ein_Gespraech()
+        {
+            Welt();
+            var d = Talker("Bauer", false);
+            Host.Frames(1);
+            Host.Bewege(alien, d.transform.position);
+            Druecke("Talk");
+            Host.Frames(1);
+            Assert.True(DialogController.talking);
+            Assert.False(DialogBlaumannWilly.talking);
+            Assert.Equal(0, Alpha("RedenButton"));
+            Druecke("Fire1");
+            Druecke("Fire1");
+            Druecke("Fire1");
+            Host.Frames(1);
+            Assert.False(DialogController.talking);
+
+            RedeMitWilly();
+            Assert.True(DialogBlaumannWilly.talking);
+            Assert.False(DialogController.talking);
+        }
+
+        [Fact]
         public void Quiz_Hilfe_Ja_laedt_das_Raetsel_Nein_endet()
         {
             Welt();
@@ -139,6 +165,8 @@ namespace Spiel2D.Tests
             Assert.Equal("Schade.", Text("DialogText"));
             Druecke("Fire1");
             Assert.Equal(0, PlayerPrefs.GetInt("Talking"));
+            Assert.Equal(0, Alpha("QuizHelfen"));
+            Assert.False(GameObject.Find("QuizHelfen").GetComponent<CanvasGroup>().interactable);
 
             Druecke("Talk");
             Druecke("Fire1");
@@ -163,7 +191,7 @@ namespace Spiel2D.Tests
             PlayerPrefs.SetInt("TeileInBesitz", teile);
             PlayerPrefs.SetInt("MuenzenUfoTeilAnzeige", anzeige);
             var d = Talker("Verkaeuferin", true);
-            Host.Frames(1);
+            // The player stands at the talker from the first frame on, as the saved position puts it.
             Host.Bewege(alien, d.transform.position);
             Host.Frames(1);
             return d;
@@ -266,7 +294,6 @@ namespace Spiel2D.Tests
 
             Welt();
             PlayerPrefs.SetInt("AnfangTriggerReden", 1);
-            DialogController.talking = false;
             anfang = Sprecher("Anfang", new Vector3(0, 5, 0)).AddComponent<TriggerRedenAnfang>();
             Host.Frames(1);
             Host.Bewege(alien, anfang.transform.position);

@@ -191,38 +191,31 @@ namespace Spiel2D.Tests
         {
             Welt();
             var villa = Bereich<villaEntered>("Villa", new Vector3(8, 0, 0));
-            villa.blitzController = new GameObject("BlitzController");
-            Host.Frames(1);
-            Assert.False(villa.blitzController.activeSelf);
-            Host.Bewege(alien, villa.transform.position);
-            Host.Frames(1);
-            Assert.True(villa.blitzController.activeSelf);
-
             GameObject bolzen = new GameObject("Blitz");
             bolzen.AddComponent<SpriteRenderer>();
             bolzen.AddComponent<LightningBolt>();
-            Host.Prefab(bolzen);
-            // BranchLightning is internal to the game's assembly, so its members are called by name.
-            Component blitz = villa.blitzController.AddComponent(typeof(Auto).Assembly.GetType("BranchLightning"));
-            object Rufe(string name, params object[] argumente) => blitz.GetType().GetMethod(name).Invoke(blitz, argumente);
-            bool Fertig() => (bool)blitz.GetType().GetProperty("IsComplete").GetValue(blitz);
-            Rufe("Initialize", new Vector2(0, 4), new Vector2(0, -4), bolzen);
+            var blitz = new GameObject("blitzController").AddComponent<BlitzController>();
+            blitz.startPunkt = new GameObject("BlitzStart").transform;
+            blitz.startPunkt.position = new Vector3(0, 4, 0);
+            blitz.endPunkt = new GameObject("BlitzEnde").transform;
+            blitz.endPunkt.position = new Vector3(0, -4, 0);
+            blitz.blitzPrefab = Host.Prefab(bolzen);
+            blitz.gameObject.SetActive(false);
+            villa.blitzController = blitz.gameObject;
             Host.Frames(1);
+            Assert.Empty(Host.Alle<LightningBolt>());
+            Host.Bewege(alien, villa.transform.position);
+            Host.Frames(2);
+            Assert.True(villa.blitzController.activeSelf);
             LightningBolt[] bolzenListe = Host.Alle<LightningBolt>();
             Assert.InRange(bolzenListe.Length, 4, 6);
             // The main bolt runs from start to end; the branches leave it along the way.
             Assert.Single(bolzenListe, b => b.GetPoint(0) == new Vector2(0, 4) && b.GetPoint(1) == new Vector2(0, -4));
-            Assert.False(Fertig());
-            Rufe("UpdateBranch");
-            Rufe("Draw");
             Assert.Equal(0.95f, bolzenListe[0].GetComponent<SpriteRenderer>().color.a, 3);
-            for (int i = 0; i < 20; i++)
-            {
-                Rufe("UpdateBranch");
-            }
-            Host.Frames(1);
-            Assert.True(Fertig());
-            Assert.Empty(Host.Alle<LightningBolt>());
+            // Each frame fades the bolts by 0.05; once they are gone a new lightning starts.
+            Host.Frames(20);
+            Assert.All(bolzenListe, b => Assert.True(b == null));
+            Assert.InRange(Host.Alle<LightningBolt>().Length, 4, 6);
 
             Host.Bewege(alien, Vector3.zero);
             Host.Frames(1);
