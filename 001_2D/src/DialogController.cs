@@ -122,10 +122,10 @@ public class DialogController : MonoBehaviour
                 quizGeschafft = false;
             }
         }
-        // InQuiz is set just before the quiz scene loads, so a value of 1 here means this scene
-        // was reentered from the quiz. The dialog opens straight away, and if the puzzle is still
-        // unsolved it shows the abgebrochen line (help 3).
-        if (PlayerPrefs.GetInt("InQuiz") == 1)
+        // "<quizSceneName>InQuiz" is set just before this talker's quiz scene loads, so a value of
+        // 1 here means this scene was reentered from that quiz. The dialog opens straight away,
+        // and if the puzzle is still unsolved it shows the abgebrochen line (help 3).
+        if (PlayerPrefs.GetInt(quizSceneName + "InQuiz") == 1)
         {
             talking = true;
             dialogGUI.alpha = 1;
@@ -134,7 +134,7 @@ public class DialogController : MonoBehaviour
                 help = 3;
             }
             // Cleared at once so that later loads of this scene open normally.
-            PlayerPrefs.SetInt("InQuiz", 0);
+            PlayerPrefs.SetInt(quizSceneName + "InQuiz", 0);
         }       
     }
 
@@ -364,10 +364,10 @@ public class DialogController : MonoBehaviour
                             talking = false;
                             help = 0;
                             // The position is saved so the player can be put back on return;
-                            // InQuiz makes Start reopen this talker's dialog.
+                            // "<quizSceneName>InQuiz" makes Start reopen this talker's dialog.
                             PlayerPrefs.SetFloat("PlayerX", player.position.x);
                             PlayerPrefs.SetFloat("PlayerY", player.position.y);
-                            PlayerPrefs.SetInt("InQuiz", 1);
+                            PlayerPrefs.SetInt(quizSceneName + "InQuiz", 1);
                             // Shows the loading panel before the synchronous scene load.
                             cangrp.alpha = 1f;
                             SceneManager.LoadScene(quizSceneName);

@@ -18,6 +18,9 @@ public class PauseController : MonoBehaviour
 	void Start()
 	{
 		player = GameObject.Find("Alien").GetComponent<Transform>();
+		// The player starts at the saved position: where the game was left, or a new game's start
+		// point.
+		player.position = new Vector3(PlayerPrefs.GetFloat("PlayerX"), PlayerPrefs.GetFloat("PlayerY"), player.position.z);
 		pause = false;
 	}
 

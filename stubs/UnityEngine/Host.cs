@@ -1,7 +1,8 @@
 // Stand-in for the Unity engine's player loop, the host's part: it keeps the loaded scene's
 // objects, runs frames (Awake, Start, FixedUpdate, Update, coroutines, deferred Destroy and
-// scene loads) and delivers the physics and mouse messages a caller asks for. An exception in
-// one message is logged and the frame goes on, as in the engine.
+// scene loads) and delivers the physics and mouse messages a caller asks for; each physics step
+// also finds the bodies with a Rigidbody2D that a script moved into or out of a trigger. An
+// exception in one message is logged and the frame goes on, as in the engine.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -72,6 +73,12 @@ namespace UnityEngine
         public static void Bewege(GameObject koerper, Vector3 ziel)
         {
             koerper.transform.position = ziel;
+            Beruehre(koerper);
+        }
+
+        static void Beruehre(GameObject koerper)
+        {
+            Vector3 ziel = koerper.transform.position;
             Collider2D eigener = koerper.GetComponent<Collider2D>();
             if (!beruehrt.TryGetValue(eigener, out HashSet<Collider2D> vorher)) beruehrt[eigener] = vorher = new HashSet<Collider2D>();
             var jetzt = new HashSet<Collider2D>(objekte.Where(o => o.activeInHierarchy && o != koerper)
@@ -130,6 +137,7 @@ namespace UnityEngine
                     fixAkku = Math.Max(0, fixAkku - Time.fixedDeltaTime);
                     Time.deltaTime = Time.fixedDeltaTime;
                     Sende("FixedUpdate");
+                    foreach (GameObject k in objekte.Where(o => o.activeInHierarchy && o.GetComponent<Rigidbody2D>() != null && o.GetComponent<Collider2D>() != null).ToList()) Beruehre(k);
                     Verweilen();
                     schritte++;
                 }

@@ -17,6 +17,9 @@ namespace Spiel2D.Tests
         static void Welt()
         {
             Szenen.Neu("Welt");
+            // A world without a saved position starts at the point that NeuesSpiel sets.
+            PlayerPrefs.SetFloat("PlayerX", -13.75f);
+            PlayerPrefs.SetFloat("PlayerY", 5.5f);
             // The talkers' shared flags are static: a new program starts with them cleared.
             DialogController.talking = DialogBlaumannWilly.talking = DialogController.entered = false;
             DialogController.enteredTalkerGO = DialogBlaumannWilly.enteredTalkerGO = null;
@@ -175,7 +178,7 @@ namespace Spiel2D.Tests
             Host.Frames(1);
             Assert.Equal("Super, los geht's!", Text("DialogText"));
             Druecke("Fire1");
-            Assert.Equal(1, PlayerPrefs.GetInt("InQuiz"));
+            Assert.Equal(1, PlayerPrefs.GetInt("MuenzenInQuiz"));
             Assert.Equal(-10f, PlayerPrefs.GetFloat("PlayerX"));
             Assert.Equal(new[] { "Muenzen" }, Host.Geladen);
             Assert.Empty(Host.Fehler);
@@ -186,13 +189,20 @@ namespace Spiel2D.Tests
         {
             int teile = PlayerPrefs.GetInt("TeileInBesitz"), anzeige = PlayerPrefs.GetInt("MuenzenUfoTeilAnzeige");
             Welt();
-            PlayerPrefs.SetInt("InQuiz", 1);
+            // As Hilfe Ja left them: the position at the talker and the quiz that was started.
+            PlayerPrefs.SetFloat("PlayerX", -10);
+            PlayerPrefs.SetFloat("PlayerY", 0);
+            PlayerPrefs.SetInt("MuenzenInQuiz", 1);
             PlayerPrefs.SetInt("MuenzenRaetselGeschafft", geschafft);
             PlayerPrefs.SetInt("TeileInBesitz", teile);
             PlayerPrefs.SetInt("MuenzenUfoTeilAnzeige", anzeige);
+            // The physics finds the player in a talker's trigger through its Rigidbody2D.
+            alien.AddComponent<Rigidbody2D>();
+            // Another quiz talker, elsewhere, starts first.
+            var bauer = Talker("Bauer", true);
+            bauer.quizSceneName = "Auto";
+            bauer.transform.position = new Vector3(-20, 0, 0);
             var d = Talker("Verkaeuferin", true);
-            // The player stands at the talker from the first frame on, as the saved position puts it.
-            Host.Bewege(alien, d.transform.position);
             Host.Frames(1);
             return d;
         }
@@ -204,8 +214,9 @@ namespace Spiel2D.Tests
             Assert.Equal(1, Alpha("DialogGUI"));
             Assert.Equal("Du hast aufgehört?", Text("DialogText"));
             Druecke("Fire1");
-            Assert.Equal(0, PlayerPrefs.GetInt("InQuiz"));
+            Assert.Equal(0, PlayerPrefs.GetInt("MuenzenInQuiz"));
             Assert.Equal(0, PlayerPrefs.GetInt("Talking"));
+            Assert.Equal(0, Alpha("DialogGUI"));
 
             d = Zurueck(1);
             Assert.Equal("Danke!", Text("DialogText"));

@@ -12,6 +12,12 @@ namespace Spiel2D.Tests
         {
             Szenen.Neu("Hauptmenue");
             PlayerPrefs.SetInt("HasSave", hatSpielstand);
+            return Menue();
+        }
+
+        /// <summary>The menu's objects, in the scene loaded now.</summary>
+        static HauptmenueController Menue()
+        {
             var hm = new GameObject("Menue").AddComponent<HauptmenueController>();
             hm.anfangssequenz = "Intro";
             hm.fortsetzenBT = new GameObject("Fortsetzen").AddComponent<Button>();
@@ -86,6 +92,15 @@ namespace Spiel2D.Tests
         static PauseController Pause()
         {
             Szenen.Neu("Welt");
+            // A world without a saved position starts at the point that NeuesSpiel sets.
+            PlayerPrefs.SetFloat("PlayerX", -13.75f);
+            PlayerPrefs.SetFloat("PlayerY", 5.5f);
+            return Welt();
+        }
+
+        /// <summary>The world's objects, in the scene loaded now; the scene puts the Alien at (3, 4).</summary>
+        static PauseController Welt()
+        {
             GameObject alien = new GameObject("Alien");
             alien.transform.position = new Vector3(3, 4, 0);
             new GameObject("Pause").AddComponent<CanvasGroup>();
@@ -126,17 +141,25 @@ namespace Spiel2D.Tests
         }
 
         [Fact]
-        public void Hauptmenue_aus_der_Pause_speichert_die_Position()
+        public void Hauptmenue_aus_der_Pause_speichert_die_Position_und_Fortsetzen_stellt_sie_wieder_her()
         {
             var pc = Pause();
+            Assert.Equal(new Vector3(-13.75f, 5.5f, 0), GameObject.Find("Alien").transform.position);
+            GameObject.Find("Alien").transform.position = new Vector3(7.5f, -2, 0);
             CrossPlatformInputManager.SetButtonDown("Pause");
             Host.Frames(1);
             pc.BeendenHauptmenue();
             Host.Frames(1);
-            Assert.Equal(3f, PlayerPrefs.GetFloat("PlayerX"));
-            Assert.Equal(4f, PlayerPrefs.GetFloat("PlayerY"));
+            Assert.Equal(7.5f, PlayerPrefs.GetFloat("PlayerX"));
+            Assert.Equal(-2f, PlayerPrefs.GetFloat("PlayerY"));
             Assert.Equal(1, PlayerPrefs.GetInt("HasSave"));
             Assert.Equal(new[] { "Hauptmenue" }, Host.Geladen);
+
+            Menue().Fortsetzen();
+            Host.Frames(1);
+            Assert.Equal(new[] { "Hauptmenue", "Welt" }, Host.Geladen);
+            Welt();
+            Assert.Equal(new Vector3(7.5f, -2, 0), GameObject.Find("Alien").transform.position);
         }
     }
 }
