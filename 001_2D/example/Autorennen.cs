@@ -128,17 +128,10 @@ public class Autorennen
 		Host.Frames(2);
 	}
 
-	/// <summary>
-	/// True when the fork ahead shows the task's result on the left. Where both answers show the
-	/// same number, the main road decides, as it does for the car.
-	/// </summary>
+	/// <summary>True when the fork ahead shows the task's result on the left.</summary>
 	public bool Links()
 	{
 		string[] g = Gabelung();
-		if (g[1] == g[2])
-		{
-			return AutoTriggerAufgabeWahl.alteRichtigeAntwort;
-		}
 		return Ergebnis(g[0]) == int.Parse(g[1]);
 	}
 

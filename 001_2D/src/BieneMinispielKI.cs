@@ -79,7 +79,7 @@ public class BieneMinispielKI : MonoBehaviour
     void OnMouseDown()
     {
         // Clicks are ignored while the tutorial is visible.
-        if (tutorialText.activeInHierarchy == false)
+        if (tutorialText.activeInHierarchy == false && !fliegeTod)
         {
             if (controller.story == false)
             {

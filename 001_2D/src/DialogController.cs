@@ -122,10 +122,10 @@ public class DialogController : MonoBehaviour
                 quizGeschafft = false;
             }
         }
-        // "<quizSceneName>InQuiz" is set just before this talker's quiz scene loads, so a value of
-        // 1 here means this scene was reentered from that quiz. The dialog opens straight away,
-        // and if the puzzle is still unsolved it shows the abgebrochen line (help 3).
-        if (PlayerPrefs.GetInt(quizSceneName + "InQuiz") == 1)
+        // "<quizSceneName>InQuiz" is set just before this talker's quiz scene loads, so for a quiz
+        // talker a value of 1 here means this scene was reentered from that quiz. The dialog opens
+        // straight away, and if the puzzle is still unsolved it shows the abgebrochen line (help 3).
+        if (quiz && PlayerPrefs.GetInt(quizSceneName + "InQuiz") == 1)
         {
             talking = true;
             dialogGUI.alpha = 1;

@@ -28,9 +28,11 @@ public class Explosion : MonoBehaviour
 
     IEnumerator Transp()
     {
+        switcher = true;
         yield return new WaitForSeconds(0.2f);
 
         srend.color = new Color (255, 255, 255, srend.color.a - 0.1f);
+        switcher = false;
     }
 
     IEnumerator Explodiere()

@@ -83,7 +83,7 @@ public class FischBA : MonoBehaviour {
         if (Input.GetMouseButtonDown(0) && !(gcba != null ? gcba.tutorialTextEnabled : gcbamg.tutorialTextEnabled))
         {
             CastRayToWorld();
-            RaycastHit2D[] hit = Physics2D.RaycastAll(point, point);
+            RaycastHit2D[] hit = Physics2D.RaycastAll(point, Vector2.zero);
 
             if (hit.Length > 0)
             {

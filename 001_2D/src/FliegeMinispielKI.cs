@@ -78,7 +78,7 @@ public class FliegeMinispielKI : MonoBehaviour
 
     void OnMouseDown()
     {
-        if(tutorialText.activeInHierarchy == false)
+        if(tutorialText.activeInHierarchy == false && !fliegeTod)
         {
             // Timed mode scores hits only while the timer is above zero.
             if (controller.story == false)

@@ -84,7 +84,7 @@ public class FliegenQuetschenController : MonoBehaviour {
 	void Update () {
 		if (!story) {
 			// Each switcher flag stays true while its coroutine waits, so only one spawn or tick
-			// runs at a time even though Update starts it every frame.
+			// runs at a time even though Update starts it every frame. The countdown stops at 0.
 			if (!switcher && fliegenAnzahl < 10) {
 				StartCoroutine(SpawnFliege());
 			}
@@ -93,7 +93,7 @@ public class FliegenQuetschenController : MonoBehaviour {
 				StartCoroutine(SpawnBiene());
 			}
 
-			if (!switcher3) {
+			if (!switcher3 && timer > 0) {
 				StartCoroutine (Timer ());
 			}
 

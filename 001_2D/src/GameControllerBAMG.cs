@@ -67,21 +67,21 @@ public class GameControllerBAMG : MonoBehaviour {
 		// One correct fish per missing letter, green or pink at random.
 		for (int j = 0; j < fischN.Length; j++) {
 			int erzeugt = Random.Range (0, 2);
-			GameObject fish = new GameObject ();
+			GameObject fish = null;
 			Vector3 randomPosInCircle = Random.insideUnitCircle * 3.75f;
-			// Keeps redrawing until the point is in the lower half of the 3.75 radius circle; the
-			// overlap test with mask only runs after a redraw, never on the first draw.
-			while (randomPosInCircle.y > 0) {
+			// Keeps redrawing until the point is in the lower half of the 3.75 radius circle and not
+			// within 1.75 of anything on the mask.
+			while (randomPosInCircle.y > 0 || Physics2D.OverlapCircle (randomPosInCircle, 1.75f, mask)) {
 				randomPosInCircle = Random.insideUnitCircle * 3.75f;
 				while (Physics2D.OverlapCircle (randomPosInCircle, 1.75f, mask)) {
 					randomPosInCircle = Random.insideUnitCircle * 3.75f;
 				}
 			}
 			if (erzeugt == 0) {
-				fish = Instantiate (fishGreen, new Vector3 (randomPosInCircle.x, randomPosInCircle.y, 0), new Quaternion (0, 0, 0, 0)) as GameObject;
+				fish = Instantiate (fishGreen, new Vector3 (randomPosInCircle.x, randomPosInCircle.y, 0), Quaternion.identity) as GameObject;
 			}
 			if (erzeugt == 1) {
-				fish = Instantiate (fishPink, new Vector3 (randomPosInCircle.x, randomPosInCircle.y, 0), new Quaternion (0, 0, 0, 0)) as GameObject;
+				fish = Instantiate (fishPink, new Vector3 (randomPosInCircle.x, randomPosInCircle.y, 0), Quaternion.identity) as GameObject;
 			}
 			fish.transform.Find ("Text").GetComponent<TextMesh> ().text = wortSammlung[randomWort][fischN[j]].ToString();
 			fish.transform.Find ("Outline").GetComponent<TextMesh> ().text = wortSammlung[randomWort][fischN[j]].ToString();
@@ -98,19 +98,19 @@ public class GameControllerBAMG : MonoBehaviour {
 		// missing ones.
 		for (int i = 0; i < fischN.Length; i++) {
 			int erzeugt = Random.Range (0, 2);
-			GameObject fish = new GameObject ();
+			GameObject fish = null;
 			Vector3 randomPosInCircle = Random.insideUnitCircle * 3.75f;
-			while (randomPosInCircle.y > 0) {
+			while (randomPosInCircle.y > 0 || Physics2D.OverlapCircle (randomPosInCircle, 1.75f, mask)) {
 				randomPosInCircle = Random.insideUnitCircle * 3.75f;
 				while (Physics2D.OverlapCircle (randomPosInCircle, 1.75f, mask)) {
 					randomPosInCircle = Random.insideUnitCircle * 3.75f;
 				}
 			}
 			if (erzeugt == 0) {
-				fish = Instantiate (fishGreen, new Vector3 (randomPosInCircle.x, randomPosInCircle.y, 0), new Quaternion (0, 0, 0, 0)) as GameObject;
+				fish = Instantiate (fishGreen, new Vector3 (randomPosInCircle.x, randomPosInCircle.y, 0), Quaternion.identity) as GameObject;
 			}
 			if (erzeugt == 1) {
-				fish = Instantiate (fishPink, new Vector3 (randomPosInCircle.x, randomPosInCircle.y, 0), new Quaternion (0, 0, 0, 0)) as GameObject;
+				fish = Instantiate (fishPink, new Vector3 (randomPosInCircle.x, randomPosInCircle.y, 0), Quaternion.identity) as GameObject;
 
 			}
 			string buchstabe = alphabet[Random.Range(0,alphabet.Length)].ToString();

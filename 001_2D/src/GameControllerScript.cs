@@ -238,8 +238,10 @@ public class GameControllerScript : MonoBehaviour {
 				text.GetComponent<TextMesh>().text = leftOperator + "*" + rightOperator;
 			}else{
 				do {
-					rechtsnum = Random.Range (rightOperator , leftOperator-0);
-				} while(rechtsnum == (rechtsnum * rightOperator) || rechtsnum == (rechtsnum * leftOperator));
+					// The wrong quotient lies between the divisor and one above the quotient, and the
+					// quotient itself is redrawn.
+					rechtsnum = Random.Range (rightOperator , leftOperator+2);
+				} while(rechtsnum == leftOperator);
 
 				// The dividend is built as the product, so the quotient is always the whole number
 				// leftOperator; e.g. left 7, right 3 shows "21:3" with answer 7.

@@ -154,12 +154,12 @@ public class GameControllerBA : MonoBehaviour
         for (int br = 0; br < j.Length; br++)
         {
             int r = Random.Range(0, 2);
-            GameObject fish = new GameObject();
+            GameObject fish = null;
             Vector3 v3 = Random.insideUnitCircle * 3.75f;
 
-            // Redraws until the point lies in the lower half of the 3.75 radius circle and, after
-            // a redraw, is not within 1.75 of anything on the mask.
-            while (v3.y > 0)
+            // Redraws until the point lies in the lower half of the 3.75 radius circle and is not
+            // within 1.75 of anything on the mask.
+            while (v3.y > 0 || Physics2D.OverlapCircle(v3, 1.75f, mask))
             {
                 v3 = Random.insideUnitCircle * 3.75f;
                 while (Physics2D.OverlapCircle(v3, 1.75f, mask))
@@ -170,11 +170,11 @@ public class GameControllerBA : MonoBehaviour
 
             if (r == 0)
             {
-                fish = Instantiate(fishGreen, new Vector3(v3.x, v3.y, 0), new Quaternion(0, 0, 0, 0)) as GameObject;
+                fish = Instantiate(fishGreen, new Vector3(v3.x, v3.y, 0), Quaternion.identity) as GameObject;
             }
             if (r == 1)
             {
-                fish = Instantiate(fishPink, new Vector3(v3.x, v3.y, 0), new Quaternion(0, 0, 0, 0)) as GameObject;
+                fish = Instantiate(fishPink, new Vector3(v3.x, v3.y, 0), Quaternion.identity) as GameObject;
             }
 
             // Each correct fish carries the letter and its position, so a hit can reveal exactly
@@ -189,10 +189,10 @@ public class GameControllerBA : MonoBehaviour
         for (int f = 0; f < j.Length; f++)
         {
             int r = Random.Range(0, 2);
-            GameObject fish = new GameObject();
+            GameObject fish = null;
             Vector3 v3 = Random.insideUnitCircle * 3.75f;
 
-            while (v3.y > 0)
+            while (v3.y > 0 || Physics2D.OverlapCircle(v3, 1.75f, mask))
             {
                 v3 = Random.insideUnitCircle * 3.75f;
                 while (Physics2D.OverlapCircle(v3, 1.75f, mask))
@@ -203,11 +203,11 @@ public class GameControllerBA : MonoBehaviour
 
             if (r == 0)
             {
-                fish = Instantiate(fishGreen, new Vector3(v3.x, v3.y, 0), new Quaternion(0, 0, 0, 0)) as GameObject;
+                fish = Instantiate(fishGreen, new Vector3(v3.x, v3.y, 0), Quaternion.identity) as GameObject;
             }
             if (r == 1)
             {
-                fish = Instantiate(fishPink, new Vector3(v3.x, v3.y, 0), new Quaternion(0, 0, 0, 0)) as GameObject;
+                fish = Instantiate(fishPink, new Vector3(v3.x, v3.y, 0), Quaternion.identity) as GameObject;
             }
             string zufaelligerBuchstabe = alphabet[Random.Range(0, alphabet.Length)].ToString();
             // Decoys never show a letter that is one of the hidden letters; the comparison is

@@ -70,6 +70,8 @@ public class PauseController : MonoBehaviour
 	public void Weiter() 	//Button um mit dem Spiel fortzufahren
 	{
 		pause = false;
+		Cursor.visible = false;
+		Cursor.lockState = CursorLockMode.Locked;
 	}
 
 	public void BeendenHauptmenue()

@@ -72,13 +72,13 @@ public class ShipGreen : MonoBehaviour
 			{
 				goTo.y = -Camera.main.orthographicSize  + ufoBoundary;
 			}
-			if (goTo.x + ufoBoundary > Camera.main.orthographicSize)
+			if (goTo.x + ufoBoundary > Camera.main.orthographicSize * Camera.main.aspect)
 			{
-				goTo.x = Camera.main.orthographicSize - ufoBoundary;
+				goTo.x = Camera.main.orthographicSize * Camera.main.aspect - ufoBoundary;
 			}
-			if (goTo.x - ufoBoundary < -Camera.main.orthographicSize)
+			if (goTo.x - ufoBoundary < -Camera.main.orthographicSize * Camera.main.aspect)
 			{
-				goTo.x = -Camera.main.orthographicSize + ufoBoundary;
+				goTo.x = -Camera.main.orthographicSize * Camera.main.aspect + ufoBoundary;
 			}
 
 			// Position aktualisieren

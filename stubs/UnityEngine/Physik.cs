@@ -102,6 +102,7 @@ namespace UnityEngine
         public float orthographicSize = 5;
         public float nearClipPlane = 0.3f;
         public static int pixelBreite = 1024, pixelHoehe = 768;
+        public float aspect => (float)pixelBreite / pixelHoehe;
 
         public static Camera main
         {

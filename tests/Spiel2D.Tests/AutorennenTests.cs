@@ -1,3 +1,4 @@
+using System.Linq;
 using UnityEngine;
 using Xunit;
 
@@ -46,6 +47,26 @@ namespace Spiel2D.Tests
             Host.Frames(1);
             Assert.Equal(new[] { "Welt" }, Host.Geladen);
             Assert.Equal(1, PlayerPrefs.GetInt("AutoRaetselGeschafft"));
+        }
+
+        [Fact]
+        public void Schwer_zeigt_an_jeder_Gabelung_zwei_verschiedene_Antworten()
+        {
+            var rennen = Starte("Schwer");
+            rennen.Controller.maxRechnungen = 200;
+            for (int i = 0; i < 200; i++)
+            {
+                GameControllerScript.nextRoad++;
+                Host.Frames(1);
+            }
+            TextMesh[] texte = Host.Alle<TextMesh>();
+            foreach (TextMesh aufgabe in texte.Where(t => t.transform.position.x == 0))
+            {
+                string[] antworten = texte.Where(t => t.transform.position.y == aufgabe.transform.position.y + 3.5f).Select(t => t.text).ToArray();
+                Assert.Equal(2, antworten.Length);
+                Assert.NotEqual(antworten[0], antworten[1]);
+                Assert.Contains(Autorennen.Ergebnis(aufgabe.text).ToString(), antworten);
+            }
         }
 
         [Fact]

@@ -74,6 +74,9 @@ namespace Spiel2D.Tests
             Assert.False(gc.gameOver.activeSelf);
             gc.tutorialText.SetActive(false);
             Host.Frames(1);
+            // A click into the water between the middle and the fish hits nothing.
+            Host.Klick(falsch.transform.position / 2);
+            Assert.False(gc.gameOver.activeSelf);
             Angle(falsch);
             Assert.True(gc.gameOver.activeSelf);
             Assert.False(gc.geschafft.activeSelf);

@@ -198,7 +198,8 @@ namespace Spiel2D.Tests
             PlayerPrefs.SetInt("MuenzenUfoTeilAnzeige", anzeige);
             // The physics finds the player in a talker's trigger through its Rigidbody2D.
             alien.AddComponent<Rigidbody2D>();
-            // Another quiz talker, elsewhere, starts first.
+            // A plain talker and another quiz talker, elsewhere, start first.
+            Talker("Nachbar", false).transform.position = new Vector3(-30, 0, 0);
             var bauer = Talker("Bauer", true);
             bauer.quizSceneName = "Auto";
             bauer.transform.position = new Vector3(-20, 0, 0);

@@ -73,6 +73,9 @@ namespace Spiel2D.Tests
             int fliegen = Warte(6.5f);
             Assert.Equal(3, fliegen);
             Assert.Equal(3, c.punkte);
+            // A fly that is hit and falling counts no more.
+            Host.Nachricht(Host.Alle<FliegeMinispielKI>().First(f => f.GetComponent<SpriteRenderer>().flipY).gameObject, "OnMouseDown");
+            Assert.Equal(3, c.punkte);
             // A bee costs two points.
             Host.Nachricht(Host.Alle<BieneMinispielKI>().First().gameObject, "OnMouseDown");
             Assert.Equal(1, c.punkte);
@@ -80,6 +83,9 @@ namespace Spiel2D.Tests
             Host.Frames(200);
             Assert.Equal(0, c.timer);
             Assert.True(c.endScreen.activeSelf);
+            // The countdown stays at 0.
+            Host.Frames(100);
+            Assert.Equal(0, c.timer);
             // Once the time is up a fly counts no more.
             Host.Nachricht(Host.Alle<FliegeMinispielKI>().Last().gameObject, "OnMouseDown");
             Assert.Equal(1, c.punkte);

@@ -74,12 +74,13 @@ namespace Spiel2D.Tests
             Assert.True(flamme.enabled);
             Assert.Equal(0.5f, flamme.color.a);
             Host.Frames(200);
-            Assert.Equal(4f, ship.transform.position.x, 3);
+            // The view is 5 high and 5 * 4 / 3 wide each way; the ship stays 1 inside it.
+            Assert.Equal(5f * 4 / 3 - 1, ship.transform.position.x, 3);
             Assert.Equal(4f, ship.transform.position.y, 3);
             Input.SetAxis("Horizontal", -1);
             Input.SetAxis("Vertical", 0);
             Host.Frames(400);
-            Assert.Equal(-4f, ship.transform.position.x, 3);
+            Assert.Equal(1 - 5f * 4 / 3, ship.transform.position.x, 3);
             Assert.Equal(-4f, ship.transform.position.y, 3);
             Assert.False(flamme.enabled);
         }
