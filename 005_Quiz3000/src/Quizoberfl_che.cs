@@ -85,6 +85,7 @@ namespace Quiz_3000
             if (SM.Schwierigkeit == 4)
             {
                 this.Close();
+                return;
             }
             // Schwierigkeit 0, 1 and 2 select easy, medium and hard. Only the matching start
             // button stays visible, so one click handler serves the whole round.
@@ -295,8 +296,8 @@ namespace Quiz_3000
 
         /// <summary>
         /// Evaluates a single-player click on the first button. A right answer scores and blinks
-        /// green. A wrong one turns red, and the button holding Ergebnis blinks green. The other
-        /// three buttons are then disabled.
+        /// green. A wrong one turns red, and the button holding Ergebnis blinks green. All four
+        /// buttons are then disabled, so the answer counts once.
         /// </summary>
         private void Antwort1()
         {
@@ -339,6 +340,7 @@ namespace Quiz_3000
             this.btnAntwort2.Enabled = false;
             this.btnAntwort3.Enabled = false;
             this.btnAntwort4.Enabled = false;
+            this.btnAntwort1.Enabled = false;
 
         }
         /// <summary>
@@ -380,6 +382,7 @@ namespace Quiz_3000
             this.btnAntwort1.Enabled = false;
             this.btnAntwort3.Enabled = false;
             this.btnAntwort4.Enabled = false;
+            this.btnAntwort2.Enabled = false;
         }
         /// <summary>
         /// Same as Antwort1, for the third button.
@@ -420,6 +423,7 @@ namespace Quiz_3000
             this.btnAntwort2.Enabled = false;
             this.btnAntwort1.Enabled = false;
             this.btnAntwort4.Enabled = false;
+            this.btnAntwort3.Enabled = false;
         }
         /// <summary>
         /// Same as Antwort1, for the fourth button.
@@ -460,6 +464,7 @@ namespace Quiz_3000
             this.btnAntwort2.Enabled = false;
             this.btnAntwort3.Enabled = false;
             this.btnAntwort1.Enabled = false;
+            this.btnAntwort4.Enabled = false;
         }
 
         /// <summary>
@@ -942,12 +947,13 @@ namespace Quiz_3000
 
         /// <summary>
         /// Wired to KeyDown of the form and of every button, so a key counts wherever the focus is.
-        /// It acts only in two-player play. The second player answers with NumPad1 to NumPad4 and
-        /// the first with the top-row keys 1 to 4, each number being the answer button's number.
+        /// It acts only in two-player play, once a start click has enabled the answer buttons. The
+        /// second player answers with NumPad1 to NumPad4 and the first with the top-row keys 1 to
+        /// 4, each number being the answer button's number.
         /// </summary>
         private void Tastaturauswertung(object sender, KeyEventArgs e)
         {
-            if (Mehrspieler == true)
+            if (Mehrspieler == true && btnAntwort1.Enabled)
             {
                 // Ziffer marks that the second player has answered. While it is set, further
                 // number-pad keys are ignored, so the first key is final. KeyData includes

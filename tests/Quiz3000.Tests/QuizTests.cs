@@ -74,6 +74,8 @@ namespace Quiz3000.Tests
                     // the right one is marked green.
                     int gewaehlt = frage == 3 ? r % 4 + 1 : r;
                     Klick(quiz, "btnAntwort" + gewaehlt + "_Click");
+                    // A second click on the answer counts no more.
+                    Antworten(quiz)[gewaehlt - 1].PerformClick();
                     Assert.Equal(frage == 3 ? Color.Red : Color.Green, Antworten(quiz)[gewaehlt - 1].BackColor);
                     Assert.Equal(Color.Green, Antworten(quiz)[r - 1].BackColor);
                 }
@@ -129,6 +131,10 @@ namespace Quiz3000.Tests
             using (var d = new Dialoge())
             {
                 var quiz = Oeffne(d, "btnZweiSpieler_Click", 0, "Anna", "Ben");
+                // Keys before the first start click count for nobody.
+                Rufe(quiz, "Tastaturauswertung", quiz, new KeyEventArgs(Keys.D1));
+                Rufe(quiz, "Tastaturauswertung", quiz, new KeyEventArgs(Keys.NumPad1));
+                Assert.False(Feld<Label>(quiz, "lblWarte1").Visible);
                 Klick(quiz, "btnStartEinfach_Click");
                 int r = Richtige(quiz);
                 // A mouse click counts for nobody in two-player play.
