@@ -155,14 +155,21 @@ namespace Memory
 
         /// <summary>
         /// The picture folder opens in both cases; "Yes" also opens the guide in its associated
-        /// program.
+        /// program. A guide that is missing or that no program opens is skipped, as a missing
+        /// picture folder is.
         /// </summary>
         private void btnLehrer_Click(object sender, EventArgs e)
         {
             DialogResult result = MessageBox.Show("Die Anleitung kann dir vielleicht weiterhelfen."+ Environment.NewLine + Environment.NewLine   + "Anleitung anzeigen?", "Ratlos...?", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
             if (result == System.Windows.Forms.DialogResult.Yes)
             {
-                Process.Start(Application.StartupPath + "\\Anleitung_zum_Erstellen_von_Spielkarten.pdf");
+                try
+                {
+                    Process.Start(Application.StartupPath + "\\Anleitung_zum_Erstellen_von_Spielkarten.pdf");
+                }
+                catch (System.ComponentModel.Win32Exception)
+                {
+                }
                 OpenExplorer(Path.Combine(Application.StartupPath, "Bilder"));
             }
             else
