@@ -74,7 +74,7 @@ namespace Multigame_2._0
             }
             // Each balloon gets its own third of the panel: b1 left, b3 (the operator) middle, b2
             // right. Each starts 0 to 99 pixels below the bottom edge and rises into view.
-            b1 = new cddbaloon(screen, randompositionX.Next(screen.Left, screen.Width / 3 - 100), screen.Height + randompositionY.Next(0, 100));
+            b1 = new cddbaloon(screen, randompositionX.Next(0, screen.Width / 3 - 100), screen.Height + randompositionY.Next(0, 100));
 
             b2 = new cddbaloon(screen, randompositionX.Next(screen.Width / 3 * 2, screen.Width - 100), screen.Height + randompositionY.Next(0, 100));
 
@@ -160,6 +160,7 @@ namespace Multigame_2._0
             // comes before the entry.
             File.AppendAllText("highscore.score", System.Environment.NewLine + Date.ToString() + "   Score: " + score.ToString() + "   Anzahl der Spiele: " + anzahl_Spiel.ToString());
             _main.Controls.Remove(this);
+            this.Dispose();
         }
 
         private void bmtEnter_Click(object sender, EventArgs e)

@@ -139,6 +139,7 @@ namespace Multigame_2._0
         private void back_Click(object sender, EventArgs e)
         {
             _main.Controls.Remove(this);
+            this.Dispose();
         }
 
         private void bt_back_MouseEnter(object sender, EventArgs e)

@@ -13,7 +13,7 @@ namespace Multigame_2._0
 
         /// <summary>
         /// Puts the screen of the pressed menu button on top of the menu. Each screen leaves again
-        /// with Controls.Remove.
+        /// with Controls.Remove and is then disposed.
         /// </summary>
         public void cddbutton_Click(object sender, EventArgs e)
         {

@@ -242,6 +242,7 @@ namespace Multigame_2._0
                             lbPunkte2.Text = Convert.ToString(player2);
                         }
                         decider = true;
+                        zeit = 0;
                         timer.Start();
                     } 
                     else
@@ -262,6 +263,7 @@ namespace Multigame_2._0
                         }
                         decider = false;
 
+                        zeit = 0;
                         timer.Start();
                     }
                 }
@@ -362,6 +364,7 @@ namespace Multigame_2._0
         private void back_Click(object sender, EventArgs e)
         {
             _main.Controls.Remove(this);
+            this.Dispose();
         }
 
         private void btnStart_Click(object sender, EventArgs e)

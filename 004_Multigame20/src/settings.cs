@@ -268,6 +268,7 @@ namespace Multigame_2._0
             saveMemorySettings();
             bt_refresh.PerformClick();
             _main.Controls.Remove(this);
+            this.Dispose();
         }
 
         private void menu_MouseEnter(object sender, EventArgs e)
