@@ -55,54 +55,54 @@ public class GameManagerZahlenfolgeMG : MonoBehaviour {
         }
         if (richtigerButton == 1) // laut der Generierung, soll die richtige antwort in diesem Button
         {
-			int zeroNoiseLinks = 0; 
-			int zeroNoiseMitte = 0;
+			int btMitteNr = 0; 
+			int btRechtsNr = 0;
             // The loop runs at least once because both values start at 0. It repeats until the two
             // wrong answers differ from each other and from fehlendeZahl, so all three buttons
             // show distinct numbers.
-            while (zeroNoiseLinks == zeroNoiseMitte || zeroNoiseLinks == fehlendeZahl || zeroNoiseMitte == fehlendeZahl) // keine Wiederholungen bei den Falschen Antworten
+            while (btMitteNr == btRechtsNr || btMitteNr == fehlendeZahl || btRechtsNr == fehlendeZahl) // keine Wiederholungen bei den Falschen Antworten
             {
 				// Wrong answers come from 1 to maxBasisMultiplikation - 1, the same range as
 				// basisZahl, not from the sequence values.
-				zeroNoiseLinks = UnityEngine.Random.Range(1, maxBasisMultiplikation); //Generierung der Falsche Antworten
-				zeroNoiseMitte = UnityEngine.Random.Range(1, maxBasisMultiplikation); //Generierung der Falsche Antworten
+				btMitteNr = UnityEngine.Random.Range(1, maxBasisMultiplikation); //Generierung der Falsche Antworten
+				btRechtsNr = UnityEngine.Random.Range(1, maxBasisMultiplikation); //Generierung der Falsche Antworten
             }
 
 			// Each button needs a child named "Text" with a Text component, or Find or
 			// GetComponent fails here.
 			btLinks.transform.Find("Text").GetComponent<Text>().text = string.Empty + fehlendeZahl; // linker Button bekommt die richtige Antwort
-			btMitte.transform.Find("Text").GetComponent<Text>().text = string.Empty + zeroNoiseLinks; // Falsche Antworten
-			btRechts.transform.Find("Text").GetComponent<Text>().text = string.Empty + zeroNoiseMitte;
+			btMitte.transform.Find("Text").GetComponent<Text>().text = string.Empty + btMitteNr; // Falsche Antworten
+			btRechts.transform.Find("Text").GetComponent<Text>().text = string.Empty + btRechtsNr;
             // zusätzlich noch diesen Button (über Script) als richtiger Antwort zeichnen
 			btLinks.GetComponent<ZahlenfolgeBT>().richtigerBT =true; 
 			
             }
         else if (richtigerButton == 2) // laut der Generierung, soll die richtige Antwort in diesem Button
         {
-			int zeroNoiseLinks = 0; 
-			int zeroNoiseRechts = 0;
-			while (zeroNoiseLinks == zeroNoiseRechts || zeroNoiseLinks == fehlendeZahl || zeroNoiseRechts == fehlendeZahl) // keine Wiederholungen bei den Falschen Antworten
+			int btLinksNr = 0; 
+			int btRechtsNr = 0;
+			while (btLinksNr == btRechtsNr || btLinksNr == fehlendeZahl || btRechtsNr == fehlendeZahl) // keine Wiederholungen bei den Falschen Antworten
             {
-				zeroNoiseLinks = UnityEngine.Random.Range(1, maxBasisMultiplikation);//Generierung der Falsche Antworten
-				zeroNoiseRechts = UnityEngine.Random.Range(1, maxBasisMultiplikation); //Generierung der Falsche Antworten
+				btLinksNr = UnityEngine.Random.Range(1, maxBasisMultiplikation);//Generierung der Falsche Antworten
+				btRechtsNr = UnityEngine.Random.Range(1, maxBasisMultiplikation); //Generierung der Falsche Antworten
 			}
-			btLinks.transform.Find("Text").GetComponent<Text>().text = string.Empty +zeroNoiseLinks; // Falsche Antworten
+			btLinks.transform.Find("Text").GetComponent<Text>().text = string.Empty +btLinksNr; // Falsche Antworten
 			btMitte.transform.Find("Text").GetComponent<Text>().text = string.Empty +fehlendeZahl; // mittele Button bekommt die richtige Antwort
-			btRechts.transform.Find("Text").GetComponent<Text>().text = string.Empty +zeroNoiseRechts;
+			btRechts.transform.Find("Text").GetComponent<Text>().text = string.Empty +btRechtsNr;
             // zusätzlich noch diesen Button (über Script) als richtiger Antwort zeichnen
             btMitte.GetComponent<ZahlenfolgeBT>().richtigerBT = true;
         }
         else if (richtigerButton == 3) // laut der Generierung, soll die richtige Antwort in diesem Button
         {
-			int zeroNoiseLinks = 0; 
-			int zeroNoiseMitte = 0;
-			while (zeroNoiseLinks == zeroNoiseMitte || zeroNoiseLinks == fehlendeZahl || zeroNoiseMitte == fehlendeZahl) // keine Wiederholungen bei den Falschen Antworten
+			int btLinksNr = 0; 
+			int btMitteNr = 0;
+			while (btLinksNr == btMitteNr || btLinksNr == fehlendeZahl || btMitteNr == fehlendeZahl) // keine Wiederholungen bei den Falschen Antworten
             {
-				zeroNoiseLinks = UnityEngine.Random.Range(1, maxBasisMultiplikation); //Generierung der Falsche Antworten
-				zeroNoiseMitte = UnityEngine.Random.Range(1, maxBasisMultiplikation); //Generierung der Falsche Antworten
+				btLinksNr = UnityEngine.Random.Range(1, maxBasisMultiplikation); //Generierung der Falsche Antworten
+				btMitteNr = UnityEngine.Random.Range(1, maxBasisMultiplikation); //Generierung der Falsche Antworten
 			}
-			btLinks.transform.Find("Text").GetComponent<Text>().text = string.Empty +zeroNoiseLinks; // Falsche Antworten
-			btMitte.transform.Find("Text").GetComponent<Text>().text = string.Empty +zeroNoiseMitte;
+			btLinks.transform.Find("Text").GetComponent<Text>().text = string.Empty +btLinksNr; // Falsche Antworten
+			btMitte.transform.Find("Text").GetComponent<Text>().text = string.Empty +btMitteNr;
 			btRechts.transform.Find("Text").GetComponent<Text>().text = string.Empty +fehlendeZahl; // rechtter Button bekommt die richtige Antwort
             // zusätzlich noch diesen Button (über Script) als richtiger Antwort zeichnen
             btRechts.GetComponent<ZahlenfolgeBT>().richtigerBT = true;
