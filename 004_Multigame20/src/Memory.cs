@@ -68,15 +68,13 @@ namespace Multigame_2._0
         {
             Kartenliste.Clear();
             int counter = 0;
-            foreach (cddkarte k in this.Controls.OfType<cddkarte>())
+            foreach (cddkarte c in this.Controls.OfType<cddkarte>())
             {
-                cddkarte c = k;
                 Kartenliste.Add(c);
             }
 
-            foreach (cddkarte k in Kartenliste)
+            foreach (cddkarte c in Kartenliste)
             {
-                cddkarte c = k;
                 if (counter < Kartenliste.Count / 2)
                 {
                     if (addition)
@@ -149,15 +147,13 @@ namespace Multigame_2._0
         private void shuffle()
         {
             Positionen.Clear();
-            foreach (cddkarte k in Kartenliste)
+            foreach (cddkarte c in Kartenliste)
             {
-                cddkarte c = k;
                 Positionen.Add(c.Location);
             }
 
-            foreach (cddkarte k in Kartenliste)
+            foreach (cddkarte c in Kartenliste)
             {
-                cddkarte c = k;
                 Point saved = Positionen[berechnung.Next(0, Positionen.Count)];
                 c.Location = saved;
                 // Removing the drawn slot keeps two cards from landing on the same point.
@@ -173,15 +169,13 @@ namespace Multigame_2._0
         /// </summary>
         public void Restart() 
         {
-            foreach (cddkarte k in this.Controls.OfType<cddkarte>())
+            foreach (cddkarte c in this.Controls.OfType<cddkarte>())
             {
-                cddkarte c = k;
                 this.Controls.Remove(c);
             }
 
-            foreach (cddkarte k in Kartenliste_Start)
+            foreach (cddkarte c in Kartenliste_Start)
             {
-                cddkarte c = k;
                 this.Controls.Add(c);
                 c.lbRechnung.Visible = false;
                 c.BackgroundImage = Resources.Flower_red;
@@ -298,9 +292,8 @@ namespace Multigame_2._0
                         first.BackgroundImage = Resources.Flower_red;
                         second.BackgroundImage = Resources.Flower_red;
 
-                        foreach (cddkarte k in this.Controls.OfType<cddkarte>())
+                        foreach (cddkarte c in this.Controls.OfType<cddkarte>())
                         {
-                            cddkarte c = k;
                             c.BackgroundImage = Resources.Flower_red;
                         }
 
@@ -310,9 +303,8 @@ namespace Multigame_2._0
                         first.BackgroundImage = Resources.Flower_blue;
                         second.BackgroundImage = Resources.Flower_blue;
 
-                        foreach (cddkarte k in this.Controls.OfType<cddkarte>())
+                        foreach (cddkarte c in this.Controls.OfType<cddkarte>())
                         {
-                            cddkarte c = k;
                             c.BackgroundImage = Resources.Flower_blue;
                         }
                     }
@@ -469,13 +461,11 @@ namespace Multigame_2._0
 
         private void AuswahlMenu_MouseEnter(object sender, EventArgs e)
         {
-            Panel p = (Panel)sender;
             this.Cursor = new Cursor(Properties.Resources.cursor1.Handle);
         }
 
         private void AuswahlMenu_MouseLeave(object sender, EventArgs e)
         {
-            Panel p = (Panel)sender;
             this.Cursor = new Cursor(Properties.Resources.cursor1.Handle);
         }
 
