@@ -174,11 +174,13 @@ namespace Memory
             {
                 return true;
             }
-            Rechenaufgabe aufgabe = new Rechenaufgabe();
-            aufgabe.Schwierigkeitsgrad_CalcPage = Schwierigkeitsgrad;
-            aufgabe.Aufgabenrechner();
-            aufgabe.ShowDialog();
-            return aufgabe.Aufgabe_geloest == "true";
+            using (Rechenaufgabe aufgabe = new Rechenaufgabe())
+            {
+                aufgabe.Schwierigkeitsgrad_CalcPage = Schwierigkeitsgrad;
+                aufgabe.Aufgabenrechner();
+                aufgabe.ShowDialog();
+                return aufgabe.Aufgabe_geloest == "true";
+            }
         }
 
         private void tmrZurueckdrehen_Tick(object sender, EventArgs e)

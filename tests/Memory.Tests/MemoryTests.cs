@@ -134,14 +134,18 @@ namespace Memory.Tests
                 Klick(m, "tmrZurueckdrehen_Tick");
                 Assert.False(Offen(a) || Offen(b));
 
+                Rechenaufgabe geloest = null;
                 d.Dann<Rechenaufgabe>(f =>
                 {
+                    geloest = f;
                     Feld<TextBox>(f, "txtErgebnis").Text = f.Rechenart == 3 ? f.Zahl2.ToString() : f.Ergebnis;
                     Klick(f, "btnLoesung_Click");
                 });
                 Drehe(m, a);
                 Drehe(m, b);
                 Assert.True(Feld<bool>(a.Tag, "Gefunden") && Feld<bool>(b.Tag, "Gefunden"));
+                // The sum dialog is disposed once read, not left to the finalizer.
+                Assert.True(geloest.IsDisposed);
                 m.Close();
             }
         }
