@@ -73,39 +73,39 @@ namespace Memory
             Random zufall = new Random();
 
             Int32 Zahl1 = 0;
-            Int32 Zufall = 0;
-            Int32 Rechenart_temp = 0;
+            Int32 Obergrenze = 0;
+            Int32 Rechenarten = 0;
 
             txtErgebnis.Select();
 
             if (Schwierigkeitsgrad_CalcPage == "Leicht")
             {
-                Zufall = 10;
+                Obergrenze = 10;
             }
             else if (Schwierigkeitsgrad_CalcPage == "Mittel")
             {
-                Zufall = 50;
+                Obergrenze = 50;
             }
             else
             {
-                Zufall = 10;
+                Obergrenze = 10;
             }
 
             // The upper bound of Random.Next is exclusive, so 10 yields 1..9 and 50 yields 1..49.
-            Zahl1 = zufall.Next(1, Zufall);
-            Zahl2 = zufall.Next(1, Zufall);
+            Zahl1 = zufall.Next(1, Obergrenze);
+            Zahl2 = zufall.Next(1, Obergrenze);
             if (Schwierigkeitsgrad_CalcPage == "Schwer")
             {
-                Rechenart_temp = 4;
+                Rechenarten = 4;
             }
             else
             { 
-                Rechenart_temp = 2;
+                Rechenarten = 2;
             }
 
             // Only "Schwer" draws all four kinds (0..3); the other levels get only addition (0) or
             // subtraction (1).
-            Rechenart = zufall.Next(Rechenart_temp);
+            Rechenart = zufall.Next(Rechenarten);
 
             if (Rechenart == 0)
             {
